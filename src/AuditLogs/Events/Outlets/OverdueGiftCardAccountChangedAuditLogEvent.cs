@@ -1,0 +1,54 @@
+using System;
+using Weltetor.Wildcat.Domain.Abstractions.Dtos;
+using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+using MediatR;
+using Newtonsoft.Json;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Outlets
+{
+    /// <summary>
+    /// Records a change of an outlet's overdue gift card account; null means no account set.
+    /// </summary>
+    public class OverdueGiftCardAccountChangedAuditLogEvent : IOutletAuditLogEvent
+    {
+        /// <summary>
+        /// Deserialized through this constructor; parameter names must match the property names.
+        /// </summary>
+        [JsonConstructor]
+        public OverdueGiftCardAccountChangedAuditLogEvent(
+            Guid tenantId,
+            Guid outletId,
+            Guid? oldAccountId,
+            Guid? accountId,
+            AuditLogMetaData auditLogMetaData,
+            DateTime sourceModified)
+        {
+            TenantId = tenantId;
+            OutletId = outletId;
+            OldAccountId = oldAccountId;
+            AccountId = accountId;
+            AuditLogMetaData = auditLogMetaData;
+            SourceModified = sourceModified;
+        }
+
+        public Guid TenantId { get; }
+
+        public Guid OutletId { get; }
+
+        public Guid? OldAccountId { get; }
+
+        public Guid? AccountId { get; }
+
+        public AuditLogMetaData AuditLogMetaData { get; }
+
+        public DateTime SourceModified { get; }
+
+        /// <summary>
+        /// Bump the version whenever a serialized property is added, removed or renamed.
+        /// </summary>
+        public Version GetDtoVersion()
+        {
+            return new Version(1, 0); //version must be changed, when properties are changed!
+        }
+    }
+}

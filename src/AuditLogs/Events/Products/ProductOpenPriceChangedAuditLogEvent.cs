@@ -1,0 +1,46 @@
+using System;
+using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Products;
+using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+using MediatR;
+using Newtonsoft.Json;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
+{
+    /// <summary>
+    /// Records a product's open-price flag change, carrying only the new flag value.
+    /// </summary>
+    public class ProductOpenPriceChangedAuditLogEvent : IProductAuditLogEvet
+    {
+        /// <summary>
+        /// Deserialized through this constructor; parameter names must match the property names.
+        /// </summary>
+        [JsonConstructor]
+        public ProductOpenPriceChangedAuditLogEvent(
+            Product product,
+            bool isOpenPrice,
+            AuditLogMetaData auditLogMetaData,
+            DateTime sourceModified)
+        {
+            Product = product;
+            IsOpenPrice = isOpenPrice;
+            AuditLogMetaData = auditLogMetaData;
+            SourceModified = sourceModified;
+        }
+
+        public Product Product { get; }
+
+        public bool IsOpenPrice { get; }
+
+        public AuditLogMetaData AuditLogMetaData { get; }
+
+        public DateTime SourceModified { get; }
+
+        /// <summary>
+        /// Bump the version whenever a serialized property is added, removed or renamed.
+        /// </summary>
+        public Version GetDtoVersion()
+        {
+            return new Version(1, 0); //version must be changed, when properties are changed!
+        }
+    }
+}

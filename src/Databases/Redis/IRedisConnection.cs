@@ -1,0 +1,11 @@
+using System;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.Databases.Redis;
+
+/// <summary>
+/// Disposing a connection releases it.
+/// </summary>
+public interface IRedisConnection: IDisposable
+{
+    string RootKey { get; }
+}

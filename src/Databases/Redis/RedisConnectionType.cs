@@ -1,0 +1,8 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Databases.Redis;
+
+public enum RedisConnectionType
+{
+    Service,
+    Cache,
+    BackgroundWorker
+}

@@ -1,0 +1,7 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Enums.Filters;
+
+public enum MetaConditionTypes
+{
+    AND,
+    OR
+}

@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Enums;
+
+public enum LoyaltyProviderType
+{
+    Como = 1
+}

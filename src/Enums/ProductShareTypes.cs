@@ -1,0 +1,7 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Enums;
+
+public enum ProductShareTypes
+{
+    Standard = 0,
+    OutletSpecific = 1
+}

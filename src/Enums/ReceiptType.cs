@@ -1,0 +1,8 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Enums;
+
+public enum ReceiptType
+{
+    Normal = 1,
+    Copy = 2,
+    PreviewPrint = 3
+}

@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Enums;
+
+public enum SettlementReportTypes 
+{
+    Adyen = 1
+}

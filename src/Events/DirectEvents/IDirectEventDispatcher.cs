@@ -1,0 +1,9 @@
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.Events.DirectEvents;
+
+public interface IDirectEventDispatcher
+{
+    Task DispatchAsync(IDirectEvent directEvent, CancellationToken cancellationToken);
+}

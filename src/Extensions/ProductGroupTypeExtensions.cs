@@ -1,0 +1,22 @@
+using Weltetor.Wildcat.Domain.Abstractions.Enums;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.Extensions;
+
+public static class ProductGroupTypeExtensions
+{
+    /// <summary>
+    /// Any group not listed counts as a normal group.
+    /// </summary>
+    public static bool IsSystemProductGroupType(this ProductGroupTypes type)
+    {
+        return type switch
+        {
+            ProductGroupTypes.Vouchers => true,
+            ProductGroupTypes.Stamps => true,
+            ProductGroupTypes.Wallets => true,
+            ProductGroupTypes.GiftCards => true,
+            ProductGroupTypes.Rental => true,
+            _ => false
+        };
+    }
+}

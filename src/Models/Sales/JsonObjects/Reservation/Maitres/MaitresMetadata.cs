@@ -1,0 +1,33 @@
+using System;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Reservation.Maitres
+{
+
+  public class MaitresMetadata
+  {
+    public DateTime? CheckedIn { get; set; }
+
+    public MaitresCustomerInfo CustomerInfo { get; set; }
+
+    /// <summary>
+    /// CheckedIn compares by Nullable equality, so two nulls match; a null CustomerInfo on obj
+    /// throws.
+    /// </summary>
+    public override bool Equals(object obj)
+    {
+      var maitres = obj as MaitresMetadata;
+
+      if (maitres != null)
+      {
+        return maitres.CheckedIn.Equals(this.CheckedIn) && maitres.CustomerInfo.Equals(this.CustomerInfo);
+      }
+
+      return false;
+    }
+
+    public override int GetHashCode()
+    {
+      return base.GetHashCode();
+    }
+  }
+}

@@ -1,0 +1,68 @@
+using Weltetor.Wildcat.Domain.Abstractions.Extensions.Filter;
+using System.Text;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.QueryBuilders;
+
+public class FilterQueryBuilder
+{
+    /// <summary>
+    /// Joins every filter into one parenthesised WHERE fragment, or returns TRUE when nothing
+    /// applies.
+    /// </summary>
+    public static string Build(PropertyFilter[] propertyFilters, 
+        Dictionary<string, ColumnDetails> columns)
+    {
+        // Property filters with a null or empty Filters list are dropped here so they cannot
+        // produce a dangling condition.
+        propertyFilters = propertyFilters?
+            .Where(pf => pf.Filters is { Count: > 0 })
+            .ToArray();
+
+        // Return TRUE to avoid issues with AND() or OR({})
+        if (propertyFilters == null || !propertyFilters.Any())
+        {
+            return "TRUE";
+        }
+
+        var results = new StringBuilder();
+        var finalPropFilter = propertyFilters.Last();
+
+        foreach (var propertyFilter in propertyFilters)
+        {
+            var finalFilter = propertyFilter.Filters.Last();
+            foreach (var filter in propertyFilter.Filters)
+            {
+                // Throws KeyNotFoundException when the property has no lower-cased entry in
+                // columns.
+                var column = columns[propertyFilter.Property.ToLower()];
+                // A filter that uses a value is skipped if its value type does not fit the column;
+                // an int is accepted for an enum column.
+                if (!filter.UseValue || 
+                    (column.Type.IsEnum && filter.GetValueType() == typeof(int)) ||
+                    (column.IsCorrectType(filter.GetValueType())))
+                {
+                    results.Append(filter.Query(propertyFilter.Property, 
+                        columns[propertyFilter.Property.ToLower()].ColumnName));
+                    // The condition type goes after every filter but the last one overall, so the
+                    // fragment never ends with AND or OR.
+                    if (propertyFilter != finalPropFilter || filter != finalFilter)
+                    {
+                        results.Append($" {filter.ConditionType} ");
+                    }
+                }
+            }
+        }
+
+        // Return TRUE to avoid issues with AND() or OR({})
+        if (results.Length == 0)
+        {
+            return "TRUE";
+        }
+
+        // Parentheses keep the grouped conditions together when the caller combines them with
+        // other clauses.
+        results.Insert(0, "(");
+        results.Append(")");
+        return results.ToString();
+    }
+}
