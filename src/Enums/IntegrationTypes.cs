@@ -1,4 +1,4 @@
-using Weltetor.Wildcat.Domain.Abstractions.Attributes;
+using System.ComponentModel.DataAnnotations;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Enums;
 

@@ -28,5 +28,6 @@ public enum PaymentMethodTypes
     Surfboard,
     Maitres,
     PrePayment,
-    Simulated
+    Simulated,
+    InStore
 }

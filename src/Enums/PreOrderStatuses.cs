@@ -1,4 +1,3 @@
-using Weltetor.Wildcat.Domain.Abstractions.Attributes;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Enums
 {

@@ -7,5 +7,8 @@ public enum ProductGroupTypes
     Wallet = 2,
     Retain24GiftCard = 3,
     MpsGiftCard = 4,
-    StammyWallet = 5
+    StammyWallet = 5,
+    Vouchers = 6,
+    Stamps = 7,
+    Rental = 8
 }

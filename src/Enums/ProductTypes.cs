@@ -1,4 +1,4 @@
-using Weltetor.Wildcat.Domain.Abstractions.Attributes;
+using System.ComponentModel.DataAnnotations;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Enums;
 
@@ -22,5 +22,8 @@ public enum ProductTypes
     [Display(Name = "MPS Gift Card")]
     MpsGiftCard = 9,
     [Display(Name = "Stammy Wallet")]
-    StammyWallet = 10
+    StammyWallet = 10,
+    Voucher = 11,
+    StampCard = 12,
+    Rental = 13
 }

@@ -48,7 +48,7 @@ public class RequestTimeoutException : CustomException
         ErrorCode = errorCode;
     }
 
-    public RequestTimeoutException(SerializationInfo info, StreamingContext context) : base(info, context)
+    public RequestTimeoutException(SerializationInfo info, StreamingContext context)
     {
     }
 

@@ -1,4 +1,4 @@
-using Weltetor.Wildcat.Domain.Abstractions.Attributes;
+using System.ComponentModel.DataAnnotations;
 using System;
 using System.Linq;
 using System.Reflection;

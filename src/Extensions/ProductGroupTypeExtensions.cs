@@ -13,8 +13,8 @@ public static class ProductGroupTypeExtensions
         {
             ProductGroupTypes.Vouchers => true,
             ProductGroupTypes.Stamps => true,
-            ProductGroupTypes.Wallets => true,
-            ProductGroupTypes.GiftCards => true,
+            ProductGroupTypes.Wallet => true,
+            ProductGroupTypes.GiftCard => true,
             ProductGroupTypes.Rental => true,
             _ => false
         };

@@ -9,10 +9,10 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
   /// compare equal.
   /// </summary>
   [ProtoContract]
-  public class AuditLogMetaData : ValueObject<AuditLogMetaData>
+  public class AuditLogMetadata : ValueObject<AuditLogMetadata>
   {
     [Newtonsoft.Json.JsonConstructor]
-    public AuditLogMetaData(Guid? identityUserId)
+    public AuditLogMetadata(Guid? identityUserId)
     {
       IdentityUserId = identityUserId;
     }
@@ -21,7 +21,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
     /// Parameterless constructor lets protobuf-net build an instance before filling the private
     /// setter.
     /// </summary>
-    private AuditLogMetaData()
+    private AuditLogMetadata()
     {
     }
 
@@ -31,9 +31,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
     /// <summary>
     /// A Guid? is copied by value, so the copy shares no state with this instance.
     /// </summary>
-    public override AuditLogMetaData CopyOf()
+    public override AuditLogMetadata CopyOf()
     {
-      return new AuditLogMetaData(IdentityUserId);
+      return new AuditLogMetadata(IdentityUserId);
     }
 
     protected override IEnumerable<object> GetEqualityComponents()

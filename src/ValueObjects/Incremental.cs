@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Weltetor.Wildcat.Domain.Abstractions.Models.Properties;
 using Newtonsoft.Json;
 using ProtoBuf;
 

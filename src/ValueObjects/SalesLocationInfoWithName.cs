@@ -1,4 +1,3 @@
-using Weltetor.Wildcat.Domain.Abstractions.Entity;
 using Newtonsoft.Json;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;

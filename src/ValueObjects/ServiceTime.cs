@@ -1,5 +1,4 @@
 using Weltetor.Wildcat.Domain.Abstractions.Common;
-using Weltetor.Wildcat.Domain.Abstractions.Entity;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Newtonsoft.Json;
 using ProtoBuf;

@@ -1,10 +1,5 @@
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
-public interface IValueObject
-{
-	object CopyOf();
-}
-
 /// <summary>
 /// Component-based equality. Subclasses list their components in a fixed order.
 /// </summary>
