@@ -1,3 +1,4 @@
+using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.Databases;
 using System;
 using System.Threading;

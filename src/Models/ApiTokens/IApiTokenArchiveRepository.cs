@@ -1,3 +1,6 @@
+using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Dtos;
+using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Queries;
+
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens;
 
 /// <summary>
@@ -17,4 +20,5 @@ public interface IApiTokenQuery : IQuery
 {
     Task<ApiTokenDto?> GetByIdAsync(Guid id, CancellationToken cancellationToken);
     Task<ApiTokenDto?> GetByAccessTokenAsync(Guid accessToken, CancellationToken cancellationToken);
+    Task<List<ApiTokenQueryItem>> GetListAsync(CancellationToken cancellationToken);
 }

@@ -39,7 +39,7 @@ public class AdyenSettlementReportSettings : ISettings
 
     public Guid GetPermissionRequiredForUpdate()
     {
-        return Permissions.ManageIntegrationId;
+        return Constants.Permissions.ManageIntegrationId;
     }
 
     public ISettings UpdateSettings(ISettings updateFrom)

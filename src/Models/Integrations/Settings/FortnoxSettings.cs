@@ -179,7 +179,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Integrations.Settings
         /// <inheritdoc />
         public Guid GetPermissionRequiredForUpdate()
         {
-            return Permissions.ManageIntegrationId;
+            return Constants.Permissions.ManageIntegrationId;
         }
 
         /// <inheritdoc />

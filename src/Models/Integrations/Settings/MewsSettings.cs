@@ -79,7 +79,7 @@ public class MewsSettings : ISettings
 
     public Guid GetPermissionRequiredForUpdate()
     {
-        return Permissions.ManageIntegrationId;
+        return Constants.Permissions.ManageIntegrationId;
     }
 
     public bool ValidateSettings()

@@ -1,7 +1,6 @@
 using Weltetor.Wildcat.Domain.Abstractions.Constants;
 using Weltetor.Wildcat.Domain.Abstractions.Exceptions;
 using Weltetor.Wildcat.Domain.Abstractions.Extensions;
-using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Settings;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Integrations.Settings;
@@ -44,7 +43,7 @@ public class MpsGiftCardSettings : ISettings
 
     public Guid GetPermissionRequiredForUpdate()
     {
-        return Permissions.ManageIntegrationId;
+        return Constants.Permissions.ManageIntegrationId;
     }
 
     public bool RequiresAccountingCategory() => false;

@@ -71,7 +71,7 @@ public class RaindanceSettings : ISettings
 
     public Guid GetPermissionRequiredForUpdate()
     {
-        return Permissions.ManageIntegrationId;
+        return Constants.Permissions.ManageIntegrationId;
     }
 
     public bool RequiresAccountingCategory() => true;

@@ -64,7 +64,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Integrations.Settings
 
         public Guid GetPermissionRequiredForUpdate()
         {
-            return Permissions.ManageIntegrationId;
+            return Constants.Permissions.ManageIntegrationId;
         }
 
         public bool RequiresAccountingCategory()

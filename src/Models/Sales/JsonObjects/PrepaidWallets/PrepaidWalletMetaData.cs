@@ -26,4 +26,6 @@ public class PrepaidWalletMetaData : ICheckMetaData, ICheckoutMetaData
 	/// In the latter case, it indicates this might be a duplicate prepaid wallet
 	/// </summary>
 	public CustomerInfo? CustomerInfo { get; set; }
+
+	public string MetaDataType => nameof(PrepaidWalletMetaData);
 }

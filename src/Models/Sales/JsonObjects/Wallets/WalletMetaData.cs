@@ -1,6 +1,7 @@
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checkouts;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks.JsonObjects;
 using System;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Wallets
@@ -30,5 +31,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Wallets
         public CustomerInfo? CustomerInfo { get; set; }
 
         public bool IsNewCustomer { get; set; }
+
+        public string MetaDataType => nameof(WalletMetaData);
     }
 }

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.ICoupon;

@@ -1,4 +1,4 @@
-using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Enums;
+using Newtonsoft.Json;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.ICoupon;
 
