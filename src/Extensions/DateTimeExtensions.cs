@@ -85,9 +85,8 @@ public static class DateTimeExtensions
 
         foreach (var val in dateTimes)
         {
-            // When maxDateTime is still null, the comparison is false, so a null start is never
-            // replaced and the result is UtcNow.
-            if (val.HasValue && val.Value > maxDateTime)
+            // A null start takes the first value that has one.
+            if (val.HasValue && (maxDateTime == null || val.Value > maxDateTime))
             {
                 maxDateTime = val.Value;
             }

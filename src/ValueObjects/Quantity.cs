@@ -221,12 +221,12 @@ public class Quantity : ValueObject<Quantity>
 
         if (a is null)
         {
-            return true;
+            return false;
         }
 
         if (b is null)
         {
-            return false;
+            return true;
         }
 
         return a.Value >= b.Value;

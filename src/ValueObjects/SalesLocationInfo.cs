@@ -8,6 +8,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 /// Identifies a sales location by optional id and type; Unknown is a null id with type None.
 /// </summary>
 [ProtoContract]
+[ProtoInclude(100, typeof(SalesLocationInfoWithName))]
 public class SalesLocationInfo : ValueObject<SalesLocationInfo>
 {
     public static SalesLocationInfo Unknown => new SalesLocationInfo(null, SalesLocationTypes.None);

@@ -41,7 +41,8 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Printing
 
         protected override IEnumerable<object> GetEqualityComponents()
         {
-            // Only IsEndOfLine is compared, so any two new lines are equal.
+            // The output type keeps a new line apart from a separator; any two new lines are equal.
+            yield return OutPutType;
             yield return IsEndOfLine;
         }
     }
@@ -65,6 +66,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Printing
 
         protected override IEnumerable<object> GetEqualityComponents()
         {
+            yield return OutPutType;
             yield return IsEndOfLine;
         }
     }

@@ -4,7 +4,7 @@ using ProtoBuf;
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Printing;
 
 /// <summary>
-/// A blank line. Equality rests on IsEndOfLine alone, which the constructor sets to true.
+/// A blank line. Equality rests on OutputType and IsEndOfLine, which the constructor sets to true.
 /// </summary>
 [ProtoContract]
 public class OutputNewLine : OutputBase
@@ -27,6 +27,7 @@ public class OutputNewLine : OutputBase
 
     protected override IEnumerable<object?> GetEqualityComponents()
     {
+        yield return OutputType;
         yield return IsEndOfLine;
     }
 }

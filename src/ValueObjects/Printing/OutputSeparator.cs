@@ -4,8 +4,8 @@ using ProtoBuf;
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Printing;
 
 /// <summary>
-/// A dashed line printed as fixed text. Equality rests on IsEndOfLine alone, which the constructor
-/// sets to true.
+/// A dashed line printed as fixed text. Equality rests on OutputType and IsEndOfLine, which the
+/// constructor sets to true.
 /// </summary>
 [ProtoContract]
 public class OutputSeparator : OutputBase
@@ -28,6 +28,7 @@ public class OutputSeparator : OutputBase
 
     protected override IEnumerable<object?> GetEqualityComponents()
     {
+        yield return OutputType;
         yield return IsEndOfLine;
     }
 }

@@ -154,7 +154,7 @@ public class Print : ValueObject<Print>
 
     public override Print CopyOf()
     {
-        return new Print(Type, OpenCashBox, MakeBuzzerSound, _output);
+        return new Print(Type, OpenCashBox, MakeBuzzerSound, new List<OutputBase>(_output));
     }
 
     public override string ToString()
