@@ -10,12 +10,17 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 [ProtoContract]
 public class Money : ValueObject<Money>
 {
-    [JsonConstructor]
     public Money(decimal amount, CurrencyCode currencyCode)
     {
         Amount = amount;
         CurrencyCode = currencyCode?.Code ?? ValueObjects.CurrencyCode.Unknown.Code;
     }
+
+    /// <summary>
+    /// JSON carries the currency as its code.
+    /// </summary>
+    [JsonConstructor]
+    private Money(decimal amount, string currencyCode) : this(amount, new CurrencyCode(currencyCode)) { }
 
     private Money() { }
 
