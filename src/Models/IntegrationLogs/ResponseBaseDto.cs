@@ -26,18 +26,11 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.IntegrationLogs
             var baseDto = JsonConvert.DeserializeObject<ResponseBaseDto>(data);
             if(baseDto == null)  throw new ArgumentNullException(nameof(baseDto));
 
-            // Any ResultType outside these four cases skips every field check and is still
-            // returned as valid.
+            // Any ResultType outside these three cases, Successful included, skips every field
+            // check and is still returned as valid. Each case parses the same text again as the
+            // concrete type so that the fields required by its result kind can be checked.
             switch (baseDto.ResultType)
             {
-                case TryResultTypes.Successful:
-                    // The same text is parsed again as the concrete type so that the fields
-                    // required by its result kind can be checked. A success needs no field beyond
-                    // its kind.
-                    var successfulDto = JsonConvert.DeserializeObject<SuccessfulDto>(data);
-                    if(successfulDto == null)  throw new ArgumentNullException(nameof(successfulDto));
-                    break;
-
                 case TryResultTypes.BadRequest:
                     var badRequestDto = JsonConvert.DeserializeObject<BadRequestDto>(data);
                     if(badRequestDto == null) throw new ArgumentNullException(nameof(badRequestDto));

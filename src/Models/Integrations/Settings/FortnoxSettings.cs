@@ -193,12 +193,12 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Integrations.Settings
             }
            
             // Must run before SyncZReports is overwritten below, because it compares the incoming
-            // flag with the current one. A timestamp is set only on a false-to-true switch; any
-            // other update, including one that keeps sync on, clears it to null.
-            SyncZReportsLastActivated = settings.SyncZReports && !SyncZReports ? DateTime.UtcNow : null;
-            // Same rule for invoices: false then true gives the current UTC time, while true then
-            // true, true then false or false then false all give null.
-            SyncInvoicesLastActivated = settings.SyncInvoices && !SyncInvoices ? DateTime.UtcNow : null;
+            // flag with the current one. A false-to-true switch sets the current UTC time, an update
+            // that keeps sync on keeps the old value, and sync off clears it to null.
+            SyncZReportsLastActivated = settings.SyncZReports ? (SyncZReports ? SyncZReportsLastActivated : DateTime.UtcNow) : null;
+            // Same rule for invoices: false then true gives the current UTC time, true then true
+            // keeps the old value, and true then false or false then false give null.
+            SyncInvoicesLastActivated = settings.SyncInvoices ? (SyncInvoices ? SyncInvoicesLastActivated : DateTime.UtcNow) : null;
             
             // The activation timestamps are not copied from the source, so values sent by the
             // caller are ignored in favour of the ones derived above.

@@ -44,8 +44,8 @@ public class PaymentProviderMetadata : IMetadata
     }
 
     /// <summary>
-    /// Throws when this instance's identifiers are null, for example after the parameterless or
-    /// single-argument constructor.
+    /// Compares both identifiers ordinally; two nulls count as equal, so metadata without a refund
+    /// identifier matches on the payment identifier alone.
     /// </summary>
     public override bool Equals(object? obj)
     {
@@ -54,8 +54,8 @@ public class PaymentProviderMetadata : IMetadata
             return false;
         }
 
-        return metadata.ExternalIdentifier.Equals(ExternalIdentifier) &&
-               metadata.ExternalRefundIdentifier.Equals(ExternalRefundIdentifier);
+        return string.Equals(metadata.ExternalIdentifier, ExternalIdentifier) &&
+               string.Equals(metadata.ExternalRefundIdentifier, ExternalRefundIdentifier);
     }
 
     public override int GetHashCode()

@@ -1,0 +1,29 @@
+using Weltetor.Wildcat.Domain.Abstractions.Enums;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.ICoupon;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.Tests.Models;
+
+public class M10SalesMetadataTests
+{
+    private static Coupon C(string couponRef, int position) =>
+        new(couponRef, "type", 10m, "SEK", "kr", null, null, "obj", CouponTypes.Discount, position, "pm", CouponBenefitTypes.Currency);
+
+    private static BoardingPass Pass(string barcode, params Coupon[] coupons) => new(1, barcode, "qr", [.. coupons]);
+
+    [Fact]
+    public void CouponMetadata_merge_keeps_destination_coupons_and_renumbers_source_ones()
+    {
+        var dstB = C("B", 3);
+        var dst = new ICouponMetadata([Pass("P1", C("A", 1), dstB)]);
+        var src = new ICouponMetadata([Pass("P1", C("B", 1), C("C", 2)), Pass("P2", C("D", 5))]);
+
+        var merged = ICouponMetadata.Merge(src, dst);
+
+        Assert.Equal(["P1", "P2"], merged.BoardingPasses.Select(p => p.BarcodeReading));
+        var p1 = merged.BoardingPasses[0].Coupons;
+        Assert.Equal(["A@1", "B@3", "C@5"], p1.Select(c => $"{c.CouponRef}@{c.Position}"));
+        Assert.Same(dstB, p1[1]);
+        Assert.Equal(["D@6"], merged.BoardingPasses[1].Coupons.Select(c => $"{c.CouponRef}@{c.Position}"));
+        Assert.Same(dst, ICouponMetadata.Merge(null, dst));
+    }
+}
