@@ -2,6 +2,7 @@ using ProtoBuf;
 using Newtonsoft.Json;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Printing;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Printing;
+using Print = Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Printing.Print;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events
 {

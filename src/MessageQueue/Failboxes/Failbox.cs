@@ -131,14 +131,15 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Failboxes
             // Rebuilds the queue message. The failbox Id becomes the key and the stored JSON the
             // data, so the retried message keeps its identity.
             var payload = new MessagePayload(
-                meta: new MessagePayloadMeta
+                metaData: new MessagePayloadMeta
                 (
                     topic: Topic,
                     partition: Partition,
-                    timestamp: DateTime.Now
+                    timestamp: DateTime.Now,
+                    consumerSessionId: null
                 ),
                 key: Id.ToString(),
-                data: JToken.Parse(ToJson()),
+                value: JToken.Parse(ToJson()),
                 headers: new Dictionary<string, string>()
             );
 

@@ -14,6 +14,9 @@ using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Integrations.Valu
 using Weltetor.Wildcat.Domain.Abstractions.Models.Integrations.Settings;
 using ProtoBuf;
 using IntegrationTypes = Weltetor.Wildcat.Domain.Abstractions.Enums.IntegrationTypes;
+using MewsSettings = Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Integrations.Settings.MewsSettings;
+using Retain24Settings = Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Integrations.Settings.Retain24Settings;
+using MpsGiftCardSettings = Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Integrations.Settings.MpsGiftCardSettings;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Integrations
 {

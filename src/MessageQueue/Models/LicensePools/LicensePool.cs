@@ -19,7 +19,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.LicensePools
         public Guid TenantId { get; set; }
 
         [ProtoMember(3)]
-        public Address Address { get; set; }
+        public GeneralAddress Address { get; set; }
 
         [ProtoMember(4)]
         public string Name { get; set; }
@@ -34,7 +34,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.LicensePools
         [ProtoMember(6)]
         public DateTime? Deleted { get; set; }
 
-        public LicensePool(Guid id, Guid tenantId, Address address, string name, List<Guid> outletIds, DateTime? deleted)
+        public LicensePool(Guid id, Guid tenantId, GeneralAddress address, string name, List<Guid> outletIds, DateTime? deleted)
         {
             Id = id;
             TenantId = tenantId;

@@ -19,7 +19,7 @@ public class Outlet : IMessageQueueDto
     /// </summary>
     public Outlet(Guid id, Guid tenantId, DateTime created, DateTime modified, string name, string timeZoneId,
         List<OutletOpeningHours> openingHours, DateTime? disabled, DateTime? deleted, string legalName,
-        Address address, string telephoneNumber, string businessNumber, OutletOptions options, TimeOnly autoOrderVoucherBasisTime,
+        GeneralAddress address, string telephoneNumber, string businessNumber, OutletOptions options, TimeOnly autoOrderVoucherBasisTime,
         bool generateAutoOrderVoucherBasis,
         VoucherTracking voucherTracking,
         string custom1, string custom2, string custom3, string custom4, string custom5,
@@ -144,7 +144,7 @@ public class Outlet : IMessageQueueDto
     public string LegalName { get; set; }
 
     [ProtoMember(11)]
-    public Address Address { get; set; }
+    public GeneralAddress Address { get; set; }
 
     [ProtoMember(12)]
     public string TelephoneNumber { get; set; }

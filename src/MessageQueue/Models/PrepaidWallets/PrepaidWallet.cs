@@ -33,7 +33,7 @@ public class PrepaidWallet : IMessageQueueDto
 		// SourceModified is taken from the later of Created and Modified when set;
 		// MaxCoalesceUtcNow's name implies the current UTC time is used when neither gives a
 		// value, so it can differ between two otherwise equal instances.
-		SourceModified = MaxCoalesceUtcNow(Created, Modified);
+		SourceModified = Created.MaxCoalesceUtcNow(Modified);
 	}
 
 #pragma warning disable CS8618, S1186

@@ -24,7 +24,7 @@ public class Transaction : IMessageQueueDto
 		OutletId = outletId;
 		// Timestamp is included alongside Created and Modified, so a movement dated after its
 		// record edits still yields the latest of the three as SourceModified.
-		SourceModified = MaxCoalesceUtcNow(Created, Modified, Timestamp);
+		SourceModified = Created.MaxCoalesceUtcNow(Modified, Timestamp);
 	}
 
 #pragma warning disable CS8618, S1186

@@ -24,7 +24,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.SettlementRep
             Guid? integrationId,
             DateTime reportDate,
             string batchNo,
-            DateRange? dateRange,
+            Period? dateRange,
             List<string> voucherNumbers,
             Money sum,
             Money sumIncludingFee,
@@ -88,7 +88,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.SettlementRep
         public string BatchNo { get; set; }
 
         [ProtoMember(9)]
-        public DateRange? DateRange { get; set; }
+        public Period? DateRange { get; set; }
 
         [ProtoMember(10)]
         public List<string> VoucherNumbers { get; set; }

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
+using InvoiceHandlingStatuses = Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Orders.InvoiceHandlingStatuses;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events.Sales.Orders;
 

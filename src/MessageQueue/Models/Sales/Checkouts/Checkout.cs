@@ -1,5 +1,6 @@
 using Weltetor.Wildcat.Domain.Abstractions.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks.JsonObjects;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
 using ProtoBuf;

@@ -5,6 +5,7 @@ using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Incremental
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
 using ProtoBuf;
+using Incremental = Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Incrementals.Incremental;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checks;
 

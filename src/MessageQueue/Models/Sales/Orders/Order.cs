@@ -2,6 +2,7 @@
 
 using Weltetor.Wildcat.Domain.Abstractions.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks.JsonObjects;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Sales.Orders;
 using ProtoBuf;

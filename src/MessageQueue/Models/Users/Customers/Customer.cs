@@ -84,7 +84,7 @@ public class Customer : IMessageQueueDto
 /// </summary>
 public class CustomerAddress
 {
-    public CustomerAddress(Guid id, DateTime created, DateTime modified, AddressTypes addressType, string title, Address address, string note)
+    public CustomerAddress(Guid id, DateTime created, DateTime modified, AddressTypes addressType, string title, GeneralAddress address, string note)
     {
         Id = id;
         Created = created;
@@ -104,7 +104,7 @@ public class CustomerAddress
     public DateTime Modified { get; set; }
     public AddressTypes AddressType { get; set; }
     public string Title { get; set; }
-    public Address Address { get; set; }
+    public GeneralAddress Address { get; set; }
     public string Note { get; set; }
 }
 

@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using ProtoBuf;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+
+/// <summary>
+/// Why and when a checkout was cancelled. Its users only carry it, so it holds no fields of its own yet.
+/// </summary>
+[ProtoContract]
+public class CancelInfo : ValueObject<CancelInfo>
+{
+    [JsonConstructor]
+    public CancelInfo() { }
+
+    public override CancelInfo CopyOf() => new CancelInfo();
+
+    protected override IEnumerable<object> GetEqualityComponents() => Enumerable.Empty<object>();
+}

@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using ProtoBuf;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+
+/// <summary>
+/// The discount that applies to a checkout or an order line. Its users only carry it, so it holds no fields of its own yet.
+/// </summary>
+[ProtoContract]
+public class DiscountInfo : ValueObject<DiscountInfo>
+{
+    [JsonConstructor]
+    public DiscountInfo() { }
+
+    public override DiscountInfo CopyOf() => new DiscountInfo();
+
+    protected override IEnumerable<object> GetEqualityComponents() => Enumerable.Empty<object>();
+}

@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using ProtoBuf;
+
+namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+
+/// <summary>
+/// The discount given on a sale or a sale line. Its users only carry it, so it holds no fields of its own yet.
+/// </summary>
+[ProtoContract]
+public class DiscountValue : ValueObject<DiscountValue>
+{
+    [JsonConstructor]
+    public DiscountValue() { }
+
+    public override DiscountValue CopyOf() => new DiscountValue();
+
+    protected override IEnumerable<object> GetEqualityComponents() => Enumerable.Empty<object>();
+}
