@@ -16,17 +16,17 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Accounts
         [JsonConstructor]
         public AccountCreatedAuditLogEvent(
             Account account,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Account = account;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
         public Account Account { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

@@ -15,12 +15,12 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Accounts
         public AccountUpdatedAuditLogEvent(
             Account oldAccount,
             Account account,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             OldAccount = oldAccount;
             Account = account;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -28,7 +28,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Accounts
 
         public Account Account { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

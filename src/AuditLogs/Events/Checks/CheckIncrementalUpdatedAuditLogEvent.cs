@@ -4,6 +4,7 @@ using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Checks;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Incrementals;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
+using Incremental = Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Incrementals.Incremental;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Checks;
 
@@ -26,7 +27,7 @@ public class CheckIncrementalUpdatedAuditLogEvent : ICheckAuditLogEvent
         List<CheckItem> items,
         Incremental oldIncremental,
         Incremental newIncremental,
-        AuditLogMetaData auditLogMetaData,
+        AuditLogMetadata auditLogMetaData,
         DateTime sourceModified,
         DateTime timestamp)
     {
@@ -38,7 +39,7 @@ public class CheckIncrementalUpdatedAuditLogEvent : ICheckAuditLogEvent
         Items = items;
         OldIncremental = oldIncremental;
         NewIncremental = newIncremental;
-        AuditLogMetaData = auditLogMetaData;
+        AuditLogMetadata = auditLogMetaData;
         // Supplied by the caller, not derived from either Incremental's own SourceModified.
         SourceModified = sourceModified;
         Timestamp = timestamp;
@@ -60,7 +61,11 @@ public class CheckIncrementalUpdatedAuditLogEvent : ICheckAuditLogEvent
 
     public Incremental NewIncremental { get; }
 
-    public AuditLogMetaData AuditLogMetaData { get; }
+    SalesLocationInfoWithName ICheckAuditLogEvent.SalesLocation => SalesLocation as SalesLocationInfoWithName;
+
+    ValueObjects.Incremental ICheckAuditLogEvent.Incremental => null;
+
+    public AuditLogMetadata AuditLogMetadata { get; }
 
     public DateTime SourceModified { get; }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Checks;
 using Weltetor.Wildcat.Domain.Abstractions.Dtos;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Discounts;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
 using ProtoBuf;

@@ -24,14 +24,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients
             Guid userId,
             DateTime timeStamp,
             DateTime localTimeStamp,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             CashBoxActionTypes actionType)
         {
             OutletId = outletId;
             PosId = posId;
             PosName = posName;
             UserId = userId;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             TimeStamp = timeStamp;
             LocalTimeStamp = localTimeStamp;
             ActionType = actionType;
@@ -49,7 +49,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients
 
         public DateTime LocalTimeStamp { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public CashBoxActionTypes ActionType { get; }
 

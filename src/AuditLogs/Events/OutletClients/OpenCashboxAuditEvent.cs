@@ -26,7 +26,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients
             DateTime timeStamp,
             DateTime? localTimestamp,
             bool hasManuallyOpened,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             CashBoxActionTypes actionType)
         {
             OutletId = outletId;
@@ -35,7 +35,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients
             UserId = userId;
             TimeStamp = timeStamp;
             LocalTimestamp = localTimestamp;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             HasManuallyOpened = hasManuallyOpened;
             ActionType = actionType;
         }
@@ -54,7 +54,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients
 
         public bool HasManuallyOpened { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public CashBoxActionTypes ActionType { get; }
 

@@ -20,14 +20,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Outlets
             Guid outletId,
             Guid? oldAccountId,
             Guid? accountId,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             TenantId = tenantId;
             OutletId = outletId;
             OldAccountId = oldAccountId;
             AccountId = accountId;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -39,7 +39,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Outlets
 
         public Guid? AccountId { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

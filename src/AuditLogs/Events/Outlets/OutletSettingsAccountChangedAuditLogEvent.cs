@@ -12,7 +12,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Outlets
         /// </summary>
         [JsonConstructor]
         public OutletSettingsAccountChangedAuditLogEvent(Guid tenantId, Guid outletId, string type,
-                                                            Guid? oldAccountId, Guid? accountId, AuditLogMetaData auditLogMetaData,
+                                                            Guid? oldAccountId, Guid? accountId, AuditLogMetadata auditLogMetaData,
                                                             DateTime sourceModified)
         {
             this.TenantId = tenantId;
@@ -20,7 +20,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Outlets
             this.Type = type;
             this.OldAccountId = oldAccountId;
             this.AccountId = accountId;
-            this.AuditLogMetaData = auditLogMetaData;
+            this.AuditLogMetadata = auditLogMetaData;
             this.SourceModified = sourceModified;
         }
 
@@ -34,7 +34,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Outlets
         public Guid? OldAccountId { get; }
         public Guid? AccountId { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
         public DateTime SourceModified { get; }
 
         public Version GetDtoVersion()

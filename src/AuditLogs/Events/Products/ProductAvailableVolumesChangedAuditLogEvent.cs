@@ -20,7 +20,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
             Product product,
             int[] oldAvailableVolumes,
             int[] newAvailableVolumes,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Product = product;
@@ -28,7 +28,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
             // record.
             OldAvailableVolumes = oldAvailableVolumes;
             NewAvailableVolumes = newAvailableVolumes;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -38,7 +38,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
 
         public int[] NewAvailableVolumes { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

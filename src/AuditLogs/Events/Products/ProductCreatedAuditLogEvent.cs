@@ -15,16 +15,16 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
         /// Deserialized through this constructor; parameter names must match the property names.
         /// </summary>
         [JsonConstructor]
-        public ProductCreatedAuditLogEvent(Product product, AuditLogMetaData auditLogMetaData, DateTime sourceModified)
+        public ProductCreatedAuditLogEvent(Product product, AuditLogMetadata auditLogMetaData, DateTime sourceModified)
         {
             Product = product;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
         public Product Product { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

@@ -14,12 +14,12 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
         public ProductNameChangedAuditLogEvent(
             Product product,
             string oldName,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Product = product;
             OldName = oldName;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -33,7 +33,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
         [JsonIgnore]
         public string NewName => Product.Name;
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

@@ -18,12 +18,12 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
         public ProductOpenPriceChangedAuditLogEvent(
             Product product,
             bool isOpenPrice,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Product = product;
             IsOpenPrice = isOpenPrice;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -31,7 +31,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
 
         public bool IsOpenPrice { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

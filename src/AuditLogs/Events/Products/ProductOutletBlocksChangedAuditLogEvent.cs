@@ -20,7 +20,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
         public ProductOutletBlocksChangedAuditLogEvent(Product product,
             List<Guid?> oldOutletBlocks,
             List<Guid?> newOutletBlocks,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Product = product;
@@ -28,7 +28,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
             // afterwards.
             OldOutletBlocks = oldOutletBlocks;
             NewOutletBlocks = newOutletBlocks;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -38,7 +38,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
 
         public List<Guid?> NewOutletBlocks { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

@@ -17,14 +17,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
             Guid oldProductGroupId,
             string oldProductGroupName,
             string newProductGroupName,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Product = product;
             OldProductGroupId = oldProductGroupId;
             OldProductGroupName = oldProductGroupName;
             NewProductGroupName = newProductGroupName;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -42,7 +42,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products
 
         public string NewProductGroupName { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

@@ -24,7 +24,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.WayOfPayments
             PaymentMethodTypes oldPaymentMethodType,
             string paymentMethodName,
             PaymentMethodTypes paymentMethodType,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             WayOfPaymentId = wayOfPaymentId;
@@ -34,7 +34,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.WayOfPayments
             OldPaymentMethodType = oldPaymentMethodType;
             PaymentMethodName = paymentMethodName;
             PaymentMethodType = paymentMethodType;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -55,7 +55,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.WayOfPayments
 
         public PaymentMethodTypes PaymentMethodType { get; }
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

@@ -1,7 +1,6 @@
 using System;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Products;
 using Weltetor.Wildcat.Domain.Abstractions.Dtos;
-using Weltetor.Wildcat.Domain.Abstractions.Dtos.Versioning;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
 using Version = System.Version;
@@ -16,12 +15,12 @@ public class VariantIsOpenPriceChangedAuditLogEvent : IVariantAuditLogEvent
     /// since the properties have no setters.
     /// </summary>
     [JsonConstructor]
-    public VariantIsOpenPriceChangedAuditLogEvent(Product product, ProductVariant variant, AuditLogMetaData auditLogMetaData,
+    public VariantIsOpenPriceChangedAuditLogEvent(Product product, ProductVariant variant, AuditLogMetadata auditLogMetaData,
         DateTime sourceModified)
     {
         Product = product;
         Variant = variant;
-        AuditLogMetaData = auditLogMetaData;
+        AuditLogMetadata = auditLogMetaData;
         SourceModified = sourceModified;
     }
 
@@ -35,7 +34,7 @@ public class VariantIsOpenPriceChangedAuditLogEvent : IVariantAuditLogEvent
     [JsonIgnore]
     public bool IsOpenPrice => Variant.IsOpenPrice;
 
-    public AuditLogMetaData AuditLogMetaData { get; }
+    public AuditLogMetadata AuditLogMetadata { get; }
     
     public DateTime SourceModified { get; }
 

@@ -16,13 +16,13 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products.Variant
             Product product,
             ProductVariant variant,
             string oldName,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Product = product;
             Variant = variant;
             OldName = oldName;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -38,7 +38,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products.Variant
         [JsonIgnore]
         public string NewName => Variant.VariantName;
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 

@@ -18,14 +18,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products.Variant
             ProductVariant variant,
             PricePerUnit oldVariantPrice,
             PricePerUnit oldMaterialCost,
-            AuditLogMetaData auditLogMetaData,
+            AuditLogMetadata auditLogMetaData,
             DateTime sourceModified)
         {
             Product = product;
             Variant = variant;
             OldVariantPrice = oldVariantPrice;
             OldMaterialCost = oldMaterialCost;
-            AuditLogMetaData = auditLogMetaData;
+            AuditLogMetadata = auditLogMetaData;
             SourceModified = sourceModified;
         }
 
@@ -47,7 +47,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products.Variant
         [JsonIgnore]
         public PricePerUnit NewMaterialCost => Variant.MaterialCost;
 
-        public AuditLogMetaData AuditLogMetaData { get; }
+        public AuditLogMetadata AuditLogMetadata { get; }
 
         public DateTime SourceModified { get; }
 
