@@ -150,7 +150,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Failboxes
             payload.AddHeader("Version", Version);
             payload.AddHeader("Culture", Culture.Name);
             payload.AddHeader("EventName", Type);
-            payload.AddHeader("XCorrelationId", XCorrelationId);
+            payload.AddHeader("XCorrelationId", XCorrelationId?.ToString() ?? string.Empty);
             // The round-trip "o" format keeps the full precision and kind of the original time.
             payload.AddHeader("OriginalTime", OriginalTime.ToString("o"));
 
