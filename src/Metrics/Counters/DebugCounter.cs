@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Weltetor.Wildcat.Domain.Abstractions.Metrics.Abstractions;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Metrics.Counters;
 

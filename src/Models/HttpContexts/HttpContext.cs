@@ -1,4 +1,5 @@
 using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens;
+using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.Services.AuthenticationProviders;
 using Microsoft.AspNetCore.Http;
 using System;

@@ -13,7 +13,7 @@ public interface IAuthenticationProviderService
     /// <summary>
     /// The type of provider
     /// </summary>
-    AuthenticationProviders Provider { get; }
+    Enums.AuthenticationProviders Provider { get; }
 
     /// <summary>
     /// Creates a user in the identity provider

@@ -22,7 +22,7 @@ public interface IDecodedToken
     /// <summary>
     /// The authentication provider that the token is from.
     /// </summary>
-    AuthenticationProviders Provider { get; }
+    Enums.AuthenticationProviders Provider { get; }
 
     /// <summary>
     /// The unique id of the token.

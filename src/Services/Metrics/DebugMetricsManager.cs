@@ -1,5 +1,6 @@
 using Weltetor.Wildcat.Domain.Abstractions.Metrics.Counters;
 using Weltetor.Wildcat.Domain.Abstractions.Metrics.Gauges;
+using Weltetor.Wildcat.Domain.Abstractions.Metrics;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

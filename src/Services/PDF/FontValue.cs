@@ -4,8 +4,6 @@ using ProtoBuf;
 
 using ValueObjects;
 
-using Enumerations;
-
 /// <summary>
 /// Field numbers 1 to 3 identify serialised data; keep them unchanged when editing members.
 /// </summary>

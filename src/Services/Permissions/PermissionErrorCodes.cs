@@ -1,5 +1,3 @@
-using Weltetor.Accounts.Domain.Utils;
-
 namespace Weltetor.Wildcat.Domain.Abstractions.Services.Permissions;
 
 [ErrorCode]

@@ -21,7 +21,7 @@ public class AfterSaveApiTokenCacheEventHandler : IAfterSaveChangesEvent
     {
         // Any saved ApiToken with a known operation clears the whole token list, not single
         // entries.
-        if (affectedEntities.Any(i => i.Entity is ApiToken && i.Type != DatabaseOperation.Unspecified))
+        if (affectedEntities.Any(i => i.Entity is ApiToken && i.Type != ChangeType.Unchanged))
         {
             // The key and the 24-hour lifetime must match whatever fills this list, or stale
             // entries survive.
