@@ -69,9 +69,9 @@ public class DebugCounter : ICounter
 
     public void Increase(double increment = 1, params string[] labels)
     {
-        // Only the first label is used; an empty array counts toward the unlabelled entry. A null
-        // array throws.
-        var label = labels.Any() ? labels.First() : string.Empty;
+        // Only the first label is used; an empty array or a null first label counts toward the
+        // unlabelled entry. A null array throws.
+        var label = labels.Any() ? labels.First() ?? string.Empty : string.Empty;
 
         lock ( this )
         {
