@@ -10,11 +10,18 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 [ProtoContract]
 public class Money : ValueObject<Money>
 {
-    [JsonConstructor]
     public Money(decimal amount, CurrencyCode currencyCode)
     {
         Amount = amount;
         CurrencyCode = currencyCode?.Code ?? ValueObjects.CurrencyCode.Unknown.Code;
+    }
+
+    /// <summary>
+    /// JSON carries CurrencyCode as a string, so JSON reads it through this constructor.
+    /// </summary>
+    [JsonConstructor]
+    private Money(decimal amount, string currencyCode) : this(amount, new CurrencyCode(currencyCode))
+    {
     }
 
     private Money() { }
