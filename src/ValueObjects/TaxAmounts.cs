@@ -7,7 +7,7 @@ using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
 {
-	[ProtoContract]
+	[ProtoContract(IgnoreListHandling = true)]
 	public class TaxAmounts : ValueObject<TaxAmounts>, IReadOnlyCollection<TaxValue>
 	{
 		/// <summary>

@@ -49,6 +49,7 @@ public class C17ValueEqualityTests
             new TTimePeriod(new TimeOnly(22, 30), TimeSpan.FromHours(3))),
         new SerialPort(3),
         SortPosition.Three,
+        Taxes(25m, 12m),
     };
 
     [Theory]
@@ -60,14 +61,6 @@ public class C17ValueEqualityTests
 
         Assert.True(value.Equals(fromProto), $"protobuf: {value.GetType().Name}");
         Assert.True(value.Equals(fromJson), $"json: {value.GetType().Name}");
-    }
-
-    [Fact]
-    public void Tax_amounts_round_trip_through_json()
-    {
-        var taxes = Taxes(25m, 12m);
-
-        Assert.True(taxes.Equals(JsonConvert.DeserializeObject<TaxAmounts>(JsonConvert.SerializeObject(taxes))));
     }
 
     [Fact]
