@@ -34,6 +34,14 @@ public class Q2MetaFilterTests
         Assert.Equal(expected, Sql(property, entry));
     }
 
+    [Theory]
+    [InlineData("bw:ab", "((@k_bw_0 = '' IS TRUE OR LOWER(meta ->> 'k') LIKE LOWER(@k_bw_0 || '%')))")]
+    [InlineData("ew:ab", "((@k_ew_0 = '' IS TRUE OR LOWER(meta ->> 'k') LIKE LOWER('%' || @k_ew_0)))")]
+    public void Begins_with_matches_the_prefix_and_ends_with_the_suffix(string entry, string expected)
+    {
+        Assert.Equal(expected, Sql("k", entry));
+    }
+
     [Fact]
     public void No_filters_give_true()
     {

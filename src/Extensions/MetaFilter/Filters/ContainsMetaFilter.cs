@@ -49,12 +49,12 @@ public class ContainsMetaFilter : MetaFilter
     {
         switch (Type)
         {
-            // BW puts the wildcard before the value and EW after it, so BW matches text ending
-            // with the value and EW text starting with it.
+            // BW puts the wildcard after the value and EW before it, so BW matches text starting
+            // with the value and EW text ending with it.
             case MetaFilterTypes.BW:
-                return $"'%' || @{ParameterName(propertyName)}";
-            case MetaFilterTypes.EW:
                 return $"@{ParameterName(propertyName)} || '%'";
+            case MetaFilterTypes.EW:
+                return $"'%' || @{ParameterName(propertyName)}";
             case MetaFilterTypes.HAS:
                 return $"'%' || @{ParameterName(propertyName)} || '%'";
         }
