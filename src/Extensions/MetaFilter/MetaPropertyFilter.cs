@@ -48,9 +48,9 @@ public class MetaPropertyFilter
         }
         
         var conditionType = MetaConditionTypes.AND;
-        // "or" is detected only when it is the whole remainder, such as "gt:or"; otherwise the
+        // An ":or" suffix, such as "gt:5:or", joins this filter to the next with OR; otherwise the
         // condition stays AND.
-        if (valueSplit.Length > 1 && valueSplit[1].ToLower() == "or")
+        if (valueSplit.Length > 1 && valueSplit[1].ToLower().Contains(":or"))
         {
             conditionType = MetaConditionTypes.OR;
         }

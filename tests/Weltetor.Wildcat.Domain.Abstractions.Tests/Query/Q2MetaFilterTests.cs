@@ -43,6 +43,16 @@ public class Q2MetaFilterTests
     }
 
     [Fact]
+    public void Or_suffix_joins_with_or_and_is_stripped()
+    {
+        var filter = MetaPropertyFilter.Create("k", new[] { "has:abc:or", "notnull" });
+
+        Assert.Equal("((@k_has_0 = '' IS TRUE OR LOWER(meta ->> 'k') LIKE LOWER('%' || @k_has_0 || '%'))"
+            + " OR (meta ? 'k' AND meta ->> 'k' IS NOT NULL))", new[] { filter }.ToMetaFilterQuery("meta"));
+        Assert.Equal("abc", filter.MetaFilters[0].GetValue());
+    }
+
+    [Fact]
     public void No_filters_give_true()
     {
         Assert.Equal("TRUE", Array.Empty<MetaPropertyFilter>().ToMetaFilterQuery("meta"));
