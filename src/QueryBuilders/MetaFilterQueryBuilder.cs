@@ -11,6 +11,7 @@ public class MetaFilterQueryBuilder
     /// </summary>
     public static string Build(MetaPropertyFilter[] metaPropertyFilters, string columnName)
     {
+        metaPropertyFilters = metaPropertyFilters?.Where(mpf => mpf.MetaFilters is { Count: > 0 }).ToArray();
         // Return TRUE to avoid issues with AND() or OR({})
         if (metaPropertyFilters == null || !metaPropertyFilters.Any())
         {
@@ -22,8 +23,6 @@ public class MetaFilterQueryBuilder
 
         foreach (var metaPropertyFilter in metaPropertyFilters)
         {
-            // Unlike FilterQueryBuilder, empty MetaFilters lists are not removed, and Last()
-            // throws on them.
             var finalMetaFilter = metaPropertyFilter.MetaFilters.Last();
             foreach (var metaFilter in metaPropertyFilter.MetaFilters)
             {

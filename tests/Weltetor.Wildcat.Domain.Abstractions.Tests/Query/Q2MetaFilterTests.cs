@@ -53,8 +53,13 @@ public class Q2MetaFilterTests
     }
 
     [Fact]
-    public void No_filters_give_true()
+    public void Properties_without_filters_are_left_out()
     {
+        var none = MetaPropertyFilter.Create("k", new[] { "and:1" });
+        var isNull = MetaPropertyFilter.Create("m", new[] { "null" });
+
+        Assert.Equal("((meta ? 'm' AND meta ->> 'm' IS NULL))", new[] { isNull, none }.ToMetaFilterQuery("meta"));
+        Assert.Equal("TRUE", new[] { none }.ToMetaFilterQuery("meta"));
         Assert.Equal("TRUE", Array.Empty<MetaPropertyFilter>().ToMetaFilterQuery("meta"));
     }
 }
