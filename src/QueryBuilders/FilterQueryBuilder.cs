@@ -38,7 +38,7 @@ public class FilterQueryBuilder
                 // A filter that uses a value is skipped if its value type does not fit the column;
                 // an int is accepted for an enum column.
                 if (!filter.UseValue || 
-                    (column.Type.IsEnum && filter.GetValueType() == typeof(int)) ||
+                    ((Nullable.GetUnderlyingType(column.Type) ?? column.Type).IsEnum && filter.GetValueType() == typeof(int)) ||
                     (column.IsCorrectType(filter.GetValueType())))
                 {
                     results.Append(filter.Query(propertyFilter.Property, 

@@ -60,10 +60,9 @@ public class ColumnDetails<T> : ColumnDetails
 
                 try
                 {
-                    if (typeof(T).IsEnum)
+                    if (typeof(T).IsEnum || (_underlyingNullableType?.IsEnum ?? false))
                     {
-                        // Enum list items are stored as int; a nullable enum T takes the else
-                        // branch and keeps its enum type.
+                        // Enum list items, nullable or not, are stored as int.
                         var castedIntValue = (int) converter.ConvertFrom(val);
                         result.Add(castedIntValue);
                     }

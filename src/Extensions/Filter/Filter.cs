@@ -32,39 +32,40 @@ public abstract class Filter
     public static Filter Create(FilterTypes type, ConditionTypes conditionType, ColumnDetails column, int index)
     {
         Filter? filter = null;
+        var valueType = (Nullable.GetUnderlyingType(column.Type) ?? column.Type).IsEnum ? typeof(int) : column.Type;
         switch (type)
         {
             case FilterTypes.GT :
                 // The generic argument must match the boxed type ConvertToColumnType returns,
                 // because SetValue only stores a value whose type is assignable to T.
-                filter = (Filter)Activator.CreateInstance(typeof(GreaterThanFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(GreaterThanFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.GTE :
-                filter = (Filter)Activator.CreateInstance(typeof(GreaterThanOrEqualFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(GreaterThanOrEqualFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.HAS:
-                filter = (Filter)Activator.CreateInstance(typeof(HasFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(HasFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.BW:
-                filter = (Filter)Activator.CreateInstance(typeof(BeginsWithFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(BeginsWithFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.EW:
-                filter = (Filter)Activator.CreateInstance(typeof(EndsWithFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(EndsWithFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.IN:
-                filter = (Filter)Activator.CreateInstance(typeof(InFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(InFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.NOTIN:
-                filter = (Filter)Activator.CreateInstance(typeof(NotInFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(NotInFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.LT:
-                filter = (Filter)Activator.CreateInstance(typeof(LesserThanFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(LesserThanFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.LTE:
-                filter = (Filter)Activator.CreateInstance(typeof(LesserThanOrEqualFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(LesserThanOrEqualFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.AND:
-                filter = (Filter)Activator.CreateInstance(typeof(BitwiseAndFilter<>).MakeGenericType(column.Type.IsEnum ? typeof(int) : column.Type));
+                filter = (Filter)Activator.CreateInstance(typeof(BitwiseAndFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.NULL:
                 filter = new NullFilter();

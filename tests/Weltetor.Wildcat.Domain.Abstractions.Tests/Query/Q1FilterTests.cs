@@ -71,6 +71,18 @@ public class Q1FilterTests
     }
 
     [Fact]
+    public void Nullable_enum_column_binds_int_values()
+    {
+        var columns = new Dictionary<string, ColumnDetails> { ["status"] = new ColumnDetails<PreOrderStatuses?>("s") };
+        var status = PropertyFilter.Create("status", new[] { "gt:Created", "in:Activated", "in:Started,Waiting" }, columns["status"]);
+
+        Assert.Equal("((s > @status_gt_0) AND ((CARDINALITY(@status_in_1) = 0) OR s = ANY(@status_in_1)))",
+            new[] { status }.ToFilterQuery(columns));
+        Assert.Equal(1, status.Filters[0].GetValue());
+        Assert.Equal(new[] { 3, 4, 5 }, (List<int>)status.Filters[1].GetValue());
+    }
+
+    [Fact]
     public void Empty_input_is_true_and_misconfigured_columns_throw()
     {
         Assert.Equal("TRUE", Array.Empty<PropertyFilter>().ToFilterQuery(Columns));
