@@ -82,6 +82,14 @@ public class Q1FilterTests
         Assert.Equal(new[] { 3, 4, 5 }, (List<int>)status.Filters[1].GetValue());
     }
 
+    [Theory]
+    [InlineData("name", "(((CARDINALITY(@name_notin_0) = 0) OR n IS NULL OR NOT (n = ANY(@name_notin_0))))")]
+    [InlineData("code", "(((CARDINALITY(@code_notin_0) = 0) OR c IS NULL OR NOT (LOWER(c) = ANY(SELECT LOWER(val) FROM unnest(@code_notin_0) AS val))))")]
+    public void Notin_on_a_string_column_keeps_null_rows(string property, string expected)
+    {
+        Assert.Equal(expected, new[] { Make(property, "notin:a,b") }.ToFilterQuery(Columns));
+    }
+
     [Fact]
     public void Empty_input_is_true_and_misconfigured_columns_throw()
     {

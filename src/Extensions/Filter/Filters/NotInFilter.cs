@@ -17,9 +17,8 @@ public class NotInFilter<T> : Filter
     public NotInFilter() : base(FilterTypes.NOTIN)
     {
         Values = new List<T>();
-        // Only Nullable<T> value types count here. A string column is not nullable by this test,
-        // so its NULL rows are excluded.
-        _isNullableType = Nullable.GetUnderlyingType(typeof(T)) != null;
+        // Reference types such as string and Nullable<T> value types can hold NULL.
+        _isNullableType = !typeof(T).IsValueType || Nullable.GetUnderlyingType(typeof(T)) != null;
     }
 
     public bool IgnoreCase { get; set; }
