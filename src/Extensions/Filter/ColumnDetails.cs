@@ -68,8 +68,8 @@ public class ColumnDetails<T> : ColumnDetails
                     }
                     else
                     {
-                        var castedValue = (T) converter.ConvertFrom(val);
-                        result.Add(castedValue);
+                        var castedValue = ConvertData(val);
+                        if (castedValue != null) result.Add(castedValue);
                     }
                 }
                 catch (FormatException) { }

@@ -91,6 +91,15 @@ public class Q1FilterTests
     }
 
     [Fact]
+    public void Sale_source_names_map_in_lists()
+    {
+        var source = Make("source", "in:orderapp,POSClient", $"notin:deliverect,{SaleSources.CloudAdminId}");
+
+        Assert.Equal(new[] { SaleSources.OrderAppId, SaleSources.POSClientId }, (List<Guid>)source.Filters[0].GetValue());
+        Assert.Equal(new[] { SaleSources.DeliverectId, SaleSources.CloudAdminId }, (List<Guid>)source.Filters[1].GetValue());
+    }
+
+    [Fact]
     public void Empty_input_is_true_and_misconfigured_columns_throw()
     {
         Assert.Equal("TRUE", Array.Empty<PropertyFilter>().ToFilterQuery(Columns));
