@@ -18,7 +18,7 @@ public class NotInFilter<T> : Filter
     {
         Values = new List<T>();
         // Reference types such as string and Nullable<T> value types can hold NULL.
-        _isNullableType = !typeof(T).IsValueType || Nullable.GetUnderlyingType(typeof(T)) != null;
+        _isNullableType = typeof(T).IsNullable();
     }
 
     public bool IgnoreCase { get; set; }
