@@ -36,9 +36,9 @@ public class FilterQueryBuilder
                 // columns.
                 var column = columns[propertyFilter.Property.ToLower()];
                 // A filter that uses a value is skipped if its value type does not fit the column;
-                // an int is accepted for an enum column.
+                // an int (or int?) is accepted for an enum column.
                 if (!filter.UseValue || 
-                    ((Nullable.GetUnderlyingType(column.Type) ?? column.Type).IsEnum && filter.GetValueType() == typeof(int)) ||
+                    ((Nullable.GetUnderlyingType(column.Type) ?? column.Type).IsEnum && (filter.GetValueType() == typeof(int) || filter.GetValueType() == typeof(int?))) ||
                     (column.IsCorrectType(filter.GetValueType())))
                 {
                     results.Append(filter.Query(propertyFilter.Property, 

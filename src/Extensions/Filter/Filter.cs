@@ -26,8 +26,8 @@ public abstract class Filter
 
     /// <summary>
     /// Builds the filter for one query-string operator. Enum columns are bound as int, so an enum
-    /// column yields for example GreaterThanFilter&lt;int&gt;. An operator missing from the switch
-    /// returns null.
+    /// column yields for example GreaterThanFilter&lt;int&gt;; NOTIN on a nullable enum column gets
+    /// int?, so that it keeps the NULL rows. An operator missing from the switch returns null.
     /// </summary>
     public static Filter Create(FilterTypes type, ConditionTypes conditionType, ColumnDetails column, int index)
     {
@@ -56,7 +56,8 @@ public abstract class Filter
                 filter = (Filter)Activator.CreateInstance(typeof(InFilter<>).MakeGenericType(valueType));
                 break;
             case FilterTypes.NOTIN:
-                filter = (Filter)Activator.CreateInstance(typeof(NotInFilter<>).MakeGenericType(valueType));
+                filter = (Filter)Activator.CreateInstance(typeof(NotInFilter<>).MakeGenericType(
+                    Nullable.GetUnderlyingType(column.Type)?.IsEnum == true ? typeof(int?) : valueType));
                 break;
             case FilterTypes.LT:
                 filter = (Filter)Activator.CreateInstance(typeof(LesserThanFilter<>).MakeGenericType(valueType));

@@ -57,8 +57,7 @@ public class PropertyFilter
         }
 
         var conditionType = ConditionTypes.AND;
-        // The match ignores case, but the suffix is stripped further down with case-sensitive
-        // Replace calls, so ":OR" sets OR yet stays in the value.
+        // The match ignores case, and so does the stripping of the suffix further down.
         if (spValues.Length > 1 && spValues[1].ToLower().Contains(":or"))
         {
             conditionType = ConditionTypes.OR;
@@ -92,7 +91,7 @@ public class PropertyFilter
                     var stringValue = string.Empty;
                     if (spValues.Length > 1)
                     {
-                        stringValue = spValues[1].Replace(":or", string.Empty).Replace(":and", string.Empty);
+                        stringValue = spValues[1].Replace(":or", string.Empty, StringComparison.OrdinalIgnoreCase).Replace(":and", string.Empty, StringComparison.OrdinalIgnoreCase);
                     }
 
                     var columnValue = column.ConvertToColumnType(type, stringValue);

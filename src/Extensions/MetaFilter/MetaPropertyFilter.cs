@@ -75,8 +75,9 @@ public class MetaPropertyFilter
         string? filterValue = null;
         if (valueSplit.Length > 1)
         {
-            // Removes ":or" and ":and" anywhere in the value, including inside the user's text.
-            filterValue = valueSplit[1].Replace(":or", string.Empty).Replace(":and", string.Empty);
+            // Removes ":or" and ":and", in any case, anywhere in the value, including inside the
+            // user's text.
+            filterValue = valueSplit[1].Replace(":or", string.Empty, StringComparison.OrdinalIgnoreCase).Replace(":and", string.Empty, StringComparison.OrdinalIgnoreCase);
         }
 
         switch (metaFilterType)

@@ -28,8 +28,8 @@ public class ListQuery
     public int Limit { get; set; }
     public string Order { get; set; }
     /// <summary>
-    /// Escapes the LIKE wildcards % and _ with a backslash so they are matched literally. Example:
-    /// "50%_off" becomes "50\%\_off". Existing backslashes are not escaped.
+    /// Escapes a backslash, then the LIKE wildcards % and _, with a backslash so they are matched
+    /// literally. Example: "50%_off" becomes "50\%\_off".
     /// </summary>
     public string Search {
         get => _search;
@@ -37,7 +37,7 @@ public class ListQuery
         {
             if (!string.IsNullOrEmpty(value))
             {
-                _search = value.Replace("%", "\\%").Replace("_", "\\_");
+                _search = value.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_");
             }
             else
             {

@@ -33,7 +33,7 @@ public class SuggestionQuery
             // escapes it again.
             if (!string.IsNullOrEmpty(value))
             {
-                _search = value.Replace("%", "\\%").Replace("_", "\\_");
+                _search = value.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_");
             }
             else
             {

@@ -46,6 +46,7 @@ public class Q1FilterTests
     [InlineData("qty", "null:", "(q IS NULL)")]
     [InlineData("qty", "notnull", "(q IS NOT NULL)")]
     [InlineData("qty", "gt:x", "TRUE")]
+    [InlineData("price", "gt:5:OR", "((p > @price_gt_0))")]
     [InlineData("qty", "notin:1,2", "(((CARDINALITY(@qty_notin_0) = 0) OR NOT (q = ANY(@qty_notin_0))))")]
     [InlineData("opt", "notin:1,2", "(((CARDINALITY(@opt_notin_0) = 0) OR o IS NULL OR NOT (o = ANY(@opt_notin_0))))")]
     [InlineData("code", "in:A,b", "(((CARDINALITY(@code_in_0) = 0) OR LOWER(c) = ANY (SELECT LOWER(val) FROM unnest(@code_in_0) AS val)))")]
@@ -80,6 +81,11 @@ public class Q1FilterTests
             new[] { status }.ToFilterQuery(columns));
         Assert.Equal(1, status.Filters[0].GetValue());
         Assert.Equal(new[] { 3, 4, 5 }, (List<int>)status.Filters[1].GetValue());
+
+        var notIn = PropertyFilter.Create("status", new[] { "notin:Created" }, columns["status"]);
+        Assert.Equal("(((CARDINALITY(@status_notin_0) = 0) OR s IS NULL OR NOT (s = ANY(@status_notin_0))))",
+            new[] { notIn }.ToFilterQuery(columns));
+        Assert.Equal(new int?[] { 1 }, (List<int?>)notIn.Filters[0].GetValue());
     }
 
     [Theory]

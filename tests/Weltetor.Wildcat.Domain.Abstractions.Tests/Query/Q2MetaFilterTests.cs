@@ -50,6 +50,7 @@ public class Q2MetaFilterTests
         Assert.Equal("((@k_has_0 = '' IS TRUE OR LOWER(meta ->> 'k') LIKE LOWER('%' || @k_has_0 || '%'))"
             + " OR (meta ? 'k' AND meta ->> 'k' IS NOT NULL))", new[] { filter }.ToMetaFilterQuery("meta"));
         Assert.Equal("abc", filter.MetaFilters[0].GetValue());
+        Assert.Equal("5", MetaPropertyFilter.Create("k", new[] { "gt:5:OR" }).MetaFilters[0].GetValue());
     }
 
     [Fact]

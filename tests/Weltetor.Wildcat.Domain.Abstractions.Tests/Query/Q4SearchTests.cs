@@ -12,6 +12,7 @@ public class Q4SearchTests
         var query = new ListQuery(0, 20, "", "50%_off", null);
 
         Assert.Equal("50\\%\\_off", query.Search);
+        Assert.Equal(@"a\\b", new ListQuery { Search = @"a\b" }.Search);
         Assert.Equal("(@search = '' IS NOT FALSE OR LOWER(p.name::TEXT) LIKE LOWER(@search || '%') ESCAPE '\\'"
             + " OR LOWER(p.name::TEXT) LIKE LOWER('%' || @search || '%') ESCAPE '\\')", "search".ToSearchQuery("p.name"));
         Assert.Equal("ST_DistanceSphere(st_makepoint(\"Outlet\".\"Longitude\",  \"Outlet\".\"Latitude\"),st_makepoint(18.07, 59.33)) <= 5000",
@@ -22,6 +23,7 @@ public class Q4SearchTests
     public void Suggestion_search_is_escaped_and_empty_search_is_empty_text()
     {
         Assert.Equal("a\\_b\\%", new SuggestionQuery(5, "", "a_b%", null).Search);
+        Assert.Equal(@"a\\b", new SuggestionQuery { Search = @"a\b" }.Search);
         Assert.Equal("", new SuggestionQuery { Search = null }.Search);
         Assert.Equal("", new ListQuery { Search = null }.Search);
     }
