@@ -1,15 +1,13 @@
-using Newtonsoft.Json;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
 /// <summary>
-/// Why and when a checkout was cancelled. Its users only carry it, so it holds no fields of its own yet.
+/// Why and when a checkout was cancelled. Its users only carry it, so it holds no fields of its own.
 /// </summary>
 [ProtoContract]
 public class CancelInfo : ValueObject<CancelInfo>
 {
-    [JsonConstructor]
     public CancelInfo() { }
 
     public override CancelInfo CopyOf() => new CancelInfo();

@@ -1,15 +1,13 @@
-using Newtonsoft.Json;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
 /// <summary>
-/// The cost group that a labour cost is booked on. Its users only carry it, so it holds no fields of its own yet.
+/// The cost group that a labour cost is booked on. Its users only carry it, so it holds no fields of its own.
 /// </summary>
 [ProtoContract]
 public class CostGroup : ValueObject<CostGroup>
 {
-    [JsonConstructor]
     public CostGroup() { }
 
     public override CostGroup CopyOf() => new CostGroup();

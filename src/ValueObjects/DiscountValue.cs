@@ -1,15 +1,13 @@
-using Newtonsoft.Json;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
 /// <summary>
-/// The discount given on a sale or a sale line. Its users only carry it, so it holds no fields of its own yet.
+/// The discount given on a sale or a sale line. Its users only carry it, so it holds no fields of its own.
 /// </summary>
 [ProtoContract]
 public class DiscountValue : ValueObject<DiscountValue>
 {
-    [JsonConstructor]
     public DiscountValue() { }
 
     public override DiscountValue CopyOf() => new DiscountValue();

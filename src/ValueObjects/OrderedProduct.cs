@@ -1,15 +1,13 @@
-using Newtonsoft.Json;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
 /// <summary>
-/// The product that a sale line was ordered as. Its users only carry it, so it holds no fields of its own yet.
+/// The product that a sale line was ordered as. Its users only carry it, so it holds no fields of its own.
 /// </summary>
 [ProtoContract]
 public class OrderedProduct : ValueObject<OrderedProduct>
 {
-    [JsonConstructor]
     public OrderedProduct() { }
 
     public override OrderedProduct CopyOf() => new OrderedProduct();

@@ -1,12 +1,8 @@
-using System;
+namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models;
 
-namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models
+/// <summary>
+/// Marks a snapshot of an entity as an audit-log event carries it.
+/// </summary>
+public interface IAuditLogDto
 {
-    /// <summary>
-    /// A snapshot of an entity as an audit-log event carries it.
-    /// </summary>
-    public interface IAuditLogDto
-    {
-        Guid Id { get; }
-    }
 }

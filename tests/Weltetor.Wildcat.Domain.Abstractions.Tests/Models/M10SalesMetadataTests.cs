@@ -1,5 +1,10 @@
+using Newtonsoft.Json;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks.JsonObjects;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Loyalty;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.PaymentProviders;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.ICoupon;
+using MetadataLineItemDiscount = Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Loyalty.LineItemDiscount;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Tests.Models;
 
@@ -25,5 +30,31 @@ public class M10SalesMetadataTests
         Assert.Same(dstB, p1[1]);
         Assert.Equal(["D@6"], merged.BoardingPasses[1].Coupons.Select(c => $"{c.CouponRef}@{c.Position}"));
         Assert.Same(dst, ICouponMetadata.Merge(null, dst));
+    }
+
+    private static T RoundTrip<T>(T value) => JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
+
+    [Fact]
+    public void Stored_metadata_compares_equal_after_a_json_round_trip()
+    {
+        var discount = new MetadataLineItemDiscount("s1", 5m, LoyaltyLineItemTypes.SaleItem);
+        discount.SetOrderLineItemId("o1");
+        Assert.Equal("o1", RoundTrip(discount).OrderLineItemId);
+        Assert.Equal(discount, RoundTrip(discount));
+
+        var provider = new PaymentProviderMetaData("ext");
+        Assert.Equal(provider, RoundTrip(provider));
+
+        var loyalty = new LoyaltyMetadata
+        {
+            LoyaltyProviderType = LoyaltyProviderType.Como, CustomerInfo = new CustomerInfo(), RedeemCodes = ["c"],
+            RedeemKeys = ["k"], RedeemCodeSummary = [], RedeemKeySummary = [], DealSummary = [], LineItemDiscounts = [],
+        };
+        loyalty.RemoveCustomer();
+        Assert.Equal(loyalty, RoundTrip(loyalty));
+        var withKeys = RoundTrip(loyalty);
+        withKeys.RedeemKeys = [];
+        Assert.NotEqual(loyalty, withKeys);
+        Assert.NotEqual(withKeys, loyalty);
     }
 }

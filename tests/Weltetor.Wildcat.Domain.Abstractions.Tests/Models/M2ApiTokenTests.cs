@@ -29,5 +29,9 @@ public class M2ApiTokenTests
         Assert.Equal(dto, fromQueue);
         Assert.True(fromQueue.IsDisabled);
         Assert.Null(fromQueue.Disabled);
+
+        var fromJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ApiTokenDto>(Newtonsoft.Json.JsonConvert.SerializeObject(dto));
+        Assert.Equal(dto, fromJson);
+        Assert.Equal((dto.Created, dto.Disabled, dto.IsDisabled), (fromJson.Created, fromJson.Disabled, fromJson.IsDisabled));
     }
 }

@@ -4,7 +4,6 @@ using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Checks;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Incrementals;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
-using Incremental = Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Models.Incrementals.Incremental;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Checks;
 
@@ -27,7 +26,7 @@ public class CheckIncrementalUpdatedAuditLogEvent : ICheckAuditLogEvent
         List<CheckItem> items,
         Incremental oldIncremental,
         Incremental newIncremental,
-        AuditLogMetadata auditLogMetaData,
+        AuditLogMetaData auditLogMetaData,
         DateTime sourceModified,
         DateTime timestamp)
     {
@@ -39,7 +38,7 @@ public class CheckIncrementalUpdatedAuditLogEvent : ICheckAuditLogEvent
         Items = items;
         OldIncremental = oldIncremental;
         NewIncremental = newIncremental;
-        AuditLogMetadata = auditLogMetaData;
+        AuditLogMetaData = auditLogMetaData;
         // Supplied by the caller, not derived from either Incremental's own SourceModified.
         SourceModified = sourceModified;
         Timestamp = timestamp;
@@ -61,11 +60,7 @@ public class CheckIncrementalUpdatedAuditLogEvent : ICheckAuditLogEvent
 
     public Incremental NewIncremental { get; }
 
-    SalesLocationInfoWithName ICheckAuditLogEvent.SalesLocation => SalesLocation as SalesLocationInfoWithName;
-
-    ValueObjects.Incremental ICheckAuditLogEvent.Incremental => null;
-
-    public AuditLogMetadata AuditLogMetadata { get; }
+    public AuditLogMetaData AuditLogMetaData { get; }
 
     public DateTime SourceModified { get; }
 

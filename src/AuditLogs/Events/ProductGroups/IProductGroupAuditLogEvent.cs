@@ -1,16 +1,8 @@
-using System;
+namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.ProductGroups;
 
-namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.ProductGroups
+/// <summary>
+/// Marks product group events.
+/// </summary>
+public interface IProductGroupAuditLogEvent : IAuditLogEvent
 {
-    /// <summary>
-    /// Common shape of product group events, keyed by tenant and product group.
-    /// </summary>
-    public interface IProductGroupAuditLogEvent : IAuditLogEvent
-    {
-        Guid ProductGroupId { get; }
-
-        Guid TenantId { get; }
-
-        DateTime SourceModified { get; }
-    }
 }

@@ -1,5 +1,6 @@
 using Weltetor.Wildcat.Domain.Abstractions.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue;
+using Newtonsoft.Json;
 using ProtoBuf;
 using MessageQueueApiToken = Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.ApiTokens.ApiToken;
 
@@ -11,6 +12,10 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Dtos;
 [ProtoContract]
 public class ApiTokenDto : Dto<ApiTokenDto>, IMessageQueueDtoable<MessageQueueApiToken>, IEntityDto
 {
+    /// <summary>
+    /// Newtonsoft uses this constructor because the setters are private.
+    /// </summary>
+    [JsonConstructor]
     public ApiTokenDto(
         Guid id,
         Guid tenantId,

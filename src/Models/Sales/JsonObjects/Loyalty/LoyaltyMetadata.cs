@@ -37,24 +37,29 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Loyalty
     }
 
     /// <summary>
-    /// Lists compare with SequenceEqual, so order matters and a null list on either side throws
-    /// instead of returning false.
+    /// Lists compare with SequenceEqual, so order matters; two null lists count as equal, one null
+    /// and one not as unequal.
     /// </summary>
     public override bool Equals(object obj)
     {
       var itemLoyaltyMetaData = obj as LoyaltyMetadata;
 
-      if (itemLoyaltyMetaData != null && itemLoyaltyMetaData.RedeemCodes.SequenceEqual(this.RedeemCodes) && itemLoyaltyMetaData.RedeemKeys.SequenceEqual(this.RedeemKeys))
+      if (itemLoyaltyMetaData != null && SameList(itemLoyaltyMetaData.RedeemCodes, this.RedeemCodes) && SameList(itemLoyaltyMetaData.RedeemKeys, this.RedeemKeys))
       {
         // CustomerInfo is the base type here and, in the shown code, only MaitresCustomerInfo
         // overrides Equals, so plain instances compare by reference.
-        return itemLoyaltyMetaData.LoyaltyProviderType.Equals(this.LoyaltyProviderType) && itemLoyaltyMetaData.CustomerInfo.Equals(this.CustomerInfo)
-          && itemLoyaltyMetaData.IsNewCustomer.Equals(this.IsNewCustomer) && itemLoyaltyMetaData.RedeemCodeSummary.SequenceEqual(this.RedeemCodeSummary)
-          && itemLoyaltyMetaData.RedeemKeySummary.SequenceEqual(this.RedeemKeySummary) && itemLoyaltyMetaData.DealSummary.SequenceEqual(this.DealSummary)
-          && itemLoyaltyMetaData.LineItemDiscounts.SequenceEqual(this.LineItemDiscounts) && itemLoyaltyMetaData.PurchaseConfirmation.Equals(this.PurchaseConfirmation);
+        return itemLoyaltyMetaData.LoyaltyProviderType.Equals(this.LoyaltyProviderType) && object.Equals(itemLoyaltyMetaData.CustomerInfo, this.CustomerInfo)
+          && itemLoyaltyMetaData.IsNewCustomer.Equals(this.IsNewCustomer) && SameList(itemLoyaltyMetaData.RedeemCodeSummary, this.RedeemCodeSummary)
+          && SameList(itemLoyaltyMetaData.RedeemKeySummary, this.RedeemKeySummary) && SameList(itemLoyaltyMetaData.DealSummary, this.DealSummary)
+          && SameList(itemLoyaltyMetaData.LineItemDiscounts, this.LineItemDiscounts) && string.Equals(itemLoyaltyMetaData.PurchaseConfirmation, this.PurchaseConfirmation);
       }
 
       return false;
+    }
+
+    private static bool SameList<T>(List<T> first, List<T> second)
+    {
+      return first == null ? second == null : second != null && first.SequenceEqual(second);
     }
 
     public override int GetHashCode()

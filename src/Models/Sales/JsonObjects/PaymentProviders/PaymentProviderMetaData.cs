@@ -19,13 +19,13 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.PaymentP
     public string ExternalRefundIdentifier { get; set; }
 
     /// <summary>
-    /// Both identifiers are compared via Equals on obj's values, so either being null on obj
-    /// throws.
+    /// Compares both identifiers ordinally; two nulls count as equal, so metadata without a refund
+    /// identifier matches on the payment identifier alone.
     /// </summary>
     public override bool Equals(object obj)
     {
       var paymentProviderMetaData = obj as PaymentProviderMetaData;
-      return paymentProviderMetaData != null && paymentProviderMetaData.ExternalIdentifier.Equals(ExternalIdentifier) && paymentProviderMetaData.ExternalRefundIdentifier.Equals(ExternalRefundIdentifier);
+      return paymentProviderMetaData != null && string.Equals(paymentProviderMetaData.ExternalIdentifier, ExternalIdentifier) && string.Equals(paymentProviderMetaData.ExternalRefundIdentifier, ExternalRefundIdentifier);
     }
 
     public override int GetHashCode()

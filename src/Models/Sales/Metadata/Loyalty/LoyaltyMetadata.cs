@@ -22,6 +22,7 @@ public class LineItemDiscount
     /// <summary>
     /// Null until SetOrderLineItemId is called; it still takes part in equality.
     /// </summary>
+    [JsonProperty]
     public string? OrderLineItemId { get; private set; }
 
     public void SetOrderLineItemId(string orderLineItemId)
