@@ -16,7 +16,7 @@ public class LockedException : CustomException
     /// timeout is used.
     /// </summary>
     [JsonConstructor]
-    public LockedException(Guid objectId, Type objectType, TimeSpan timeout, string reason) : base(reason)
+    public LockedException(Guid objectId, Type objectType, TimeSpan timeout, [JsonProperty("Message")] string reason) : base(reason)
     {
         ObjectId = objectId;
         ObjectType = objectType;
