@@ -22,7 +22,7 @@ public class RequestException : CustomException
 
     [JsonConstructor]
     public RequestException(
-        HttpStatusCode httpStatusCode,
+        [JsonProperty(nameof(ResponseCode))] HttpStatusCode httpStatusCode,
         string message,
         object responseObject) : base(message)
     {
