@@ -13,7 +13,7 @@ public static class DaysOfWeekExtensions
         if (dayOfWeek == DayOfWeekTypes.All)
             return dayOfWeek;
 
-        if (dayOfWeek > DayOfWeekTypes.Sunday)
+        if (dayOfWeek > DayOfWeekTypes.Sunday || !dayOfWeek.IsOneFlagSet())
             throw new NotImplementedException();
 
         // The list runs Saturday to Friday, so the position in this list is not the flag's bit
