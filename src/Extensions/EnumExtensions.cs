@@ -14,8 +14,8 @@ public static class EnumExtensions
     {
         return enumValue.GetType()
             .GetMember(enumValue.ToString())
-            .First()
-            .GetCustomAttribute<DisplayAttribute>()
+            .FirstOrDefault()
+            ?.GetCustomAttribute<DisplayAttribute>()
             ?.GetName() ?? enumValue.ToString();
     }
 }
