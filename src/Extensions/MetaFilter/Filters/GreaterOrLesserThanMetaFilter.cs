@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using Weltetor.Wildcat.Domain.Abstractions.Enums.Filters;
 
@@ -57,9 +58,9 @@ public class GreaterOrLesserThanMetaFilter : MetaFilter
     public override void SetValue(string value)
     {
         Value = value;
-        // Parsed with the current culture, which may differ from how PostgreSQL reads numeric
-        // text, e.g. "1,5".
-        _canBeCastedToNumber = double.TryParse(Value, out _);
+        // Parsed with the invariant culture and without thousands separators, matching how
+        // PostgreSQL reads numeric text, e.g. "1.5".
+        _canBeCastedToNumber = double.TryParse(Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
     }
 
     private void AddNumberCase(StringBuilder sb, string propertyName, string columnName)
