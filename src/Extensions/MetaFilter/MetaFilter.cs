@@ -77,7 +77,25 @@ public abstract class MetaFilter
     /// </summary>
     public string ParameterName(string propertyName)
     {
-        return $"{propertyName}_{Type.ToString().ToLower()}_{Index}";
+        return $"{ParameterSafeName(propertyName)}_{Type.ToString().ToLower()}_{Index}";
+    }
+
+    private static string ParameterSafeName(string name)
+    {
+        var sb = new StringBuilder(name.Length);
+        foreach (var c in name)
+        {
+            if (c is >= 'a' and <= 'z' or >= 'A' and <= 'Z' or >= '0' and <= '9')
+            {
+                sb.Append(c);
+            }
+            else
+            {
+                sb.Append($"_{(int)c:x}_");
+            }
+        }
+
+        return sb.ToString();
     }
 
     public MetaFilter SetIndex(int index)

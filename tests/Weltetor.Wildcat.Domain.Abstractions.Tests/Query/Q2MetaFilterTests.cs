@@ -17,7 +17,7 @@ public class Q2MetaFilterTests
         Assert.Equal("((CASE WHEN jsonb_typeof(meta -> 'size') = 'number' AND TRUE THEN CAST(meta ->> 'size' AS numeric)"
             + " > CAST(@size_gt_0 AS numeric) ELSE meta ->> 'size' > @size_gt_0 END)"
             + " AND (CARDINALITY(@size_in_1) = 0 OR meta ->> 'size' = ANY(@size_in_1) OR meta -> 'size' ? ANY(@size_in_1) )"
-            + " AND (@a.b_has_0 = '' IS TRUE OR LOWER(meta -> 'a' ->> 'b') LIKE LOWER('%' || @a.b_has_0 || '%')))",
+            + " AND (@a_2e_b_has_0 = '' IS TRUE OR LOWER(meta -> 'a' ->> 'b') LIKE LOWER('%' || @a_2e_b_has_0 || '%')))",
             new[] { size, nested }.ToMetaFilterQuery("meta"));
         Assert.Equal("5", size.MetaFilters[0].GetValue());
         Assert.Equal(new[] { "a", "b" }, (List<string>)size.MetaFilters[1].GetValue());
