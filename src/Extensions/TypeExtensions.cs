@@ -129,7 +129,7 @@ public static class TypeExtensions
     
     public static Version? GetDatabaseVersion(this Type type, DatabaseType databaseType)
     {
-        return type.GetDatabaseAttributeByType(databaseType).GetVersion();
+        return type.GetDatabaseAttributeByType(databaseType)?.GetVersion();
     }
 
     /// <summary>
