@@ -277,6 +277,7 @@ public class Outlet : IMessageQueueDto
 /// Holds one opening-hours entry for an outlet. The constructor copies each argument to its
 /// property unchanged.
 /// </summary>
+[ProtoContract]
 public class OutletOpeningHours
 {
     public OutletOpeningHours(HoursTypes type, TOpenHourDefinition openHourDefinition, OrderFormats orderFormat,
@@ -291,10 +292,16 @@ public class OutletOpeningHours
     }
 
     public OutletOpeningHours() { }
+    [ProtoMember(1)]
     public HoursTypes Type { get; set; }
+    [ProtoMember(2)]
     public TOpenHourDefinition OpenHourDefinition { get; set; }
+    [ProtoMember(3)]
     public OrderFormats OrderFormat { get; set; }
+    [ProtoMember(4)]
     public string Description { get; set; }
+    [ProtoMember(5)]
     public SortPosition Position { get; set; }
+    [ProtoMember(6)]
     public bool IsDefault { get; set; }
 }
