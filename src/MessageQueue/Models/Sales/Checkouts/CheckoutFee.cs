@@ -45,8 +45,8 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkou
         [ProtoMember(7)]
         public Money AmountExclTax { get; set; }
         /// <summary>
-        /// CheckoutFeeTax has no ProtoContract or ProtoMember attributes, so this list relies on
-        /// how protobuf-net treats unattributed types when serialized in binary form.
+        /// CheckoutFeeTax carries its own ProtoContract and ProtoMember attributes, so this list
+        /// is serialized with it in binary form.
         /// </summary>
         [ProtoMember(8)]
         public List<CheckoutFeeTax>? Taxes { get; set; }
@@ -58,9 +58,10 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkou
     }
 
     /// <summary>
-    /// A plain JSON-constructed type with the same shape as CheckoutTax. It is kept as a separate
-    /// type, so a change to one does not carry over to the other.
+    /// A JSON- and protobuf-constructed type with the same shape as CheckoutTax. It is kept as a
+    /// separate type, so a change to one does not carry over to the other.
     /// </summary>
+    [ProtoContract]
     public class CheckoutFeeTax
     {
         [JsonConstructor]
@@ -71,8 +72,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkou
             TaxValue = taxValue;
         }
 
+        private CheckoutFeeTax()
+        { }
+
+        [ProtoMember(1)]
         public Guid Id { get; set; }
+        [ProtoMember(2)]
         public Guid TaxId { get; set; }
+        [ProtoMember(3)]
         public TaxValue TaxValue { get; set; }
     }
 }
