@@ -48,9 +48,10 @@ public class Tax : IMessageQueueDto
 }
 
 /// <summary>
-/// Per-outlet settings for a Tax, nested in Tax.OutletSettings. It carries no ProtoMember numbers
+/// Per-outlet settings for a Tax, nested in Tax.OutletSettings. It carries ProtoMember numbers
 /// of its own.
 /// </summary>
+[ProtoContract]
 public class TaxOutletSettings
 {
     /// <summary>
@@ -73,16 +74,16 @@ public class TaxOutletSettings
     {
     }
 
-    public Guid Id { get; set; }
-    public Guid OutletId { get; set; }
+    [ProtoMember(1)] public Guid Id { get; set; }
+    [ProtoMember(2)] public Guid OutletId { get; set; }
     /// <summary>
     /// A null AccountId is allowed, for outlets that have no linked account.
     /// </summary>
-    public Guid? AccountId { get; set; }
-    public VoucherTracking VoucherTracking { get; set; }
-    public string? Custom1 { get; set; }
-    public string? Custom2 { get; set; }
-    public string? Custom3 { get; set; }
-    public string? Custom4 { get; set; }
-    public string? Custom5 { get; set; }
+    [ProtoMember(3)] public Guid? AccountId { get; set; }
+    [ProtoMember(4)] public VoucherTracking VoucherTracking { get; set; }
+    [ProtoMember(5)] public string? Custom1 { get; set; }
+    [ProtoMember(6)] public string? Custom2 { get; set; }
+    [ProtoMember(7)] public string? Custom3 { get; set; }
+    [ProtoMember(8)] public string? Custom4 { get; set; }
+    [ProtoMember(9)] public string? Custom5 { get; set; }
 }
