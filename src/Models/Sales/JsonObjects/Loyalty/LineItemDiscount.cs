@@ -14,7 +14,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Loyalty
     public string OrderLineItemId { get; set; }
 
     /// <summary>
-    /// Matches on SaleLineItemId, then value, type and OrderLineItemId; a null string id on obj
+    /// Matches on SaleLineItemId, then value, type and OrderLineItemId; a null SaleLineItemId on obj
     /// throws.
     /// </summary>
     public override bool Equals(object obj)
@@ -24,7 +24,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Loyalty
       if (loyaltyDiscount != null && loyaltyDiscount.SaleLineItemId.Equals(this.SaleLineItemId))
       {
         return loyaltyDiscount.DiscountValue.Equals(this.DiscountValue) && loyaltyDiscount.LoyaltyLineItemType.Equals(this.LoyaltyLineItemType)
-          && loyaltyDiscount.OrderLineItemId.Equals(this.OrderLineItemId);
+          && string.Equals(loyaltyDiscount.OrderLineItemId, this.OrderLineItemId);
       }
 
       return false;
