@@ -50,8 +50,8 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Reservat
     public string LoyaltyLevel { get; set; }
 
     /// <summary>
-    /// Compares Id first, then every field with string.Equals on this instance's values; a null
-    /// string on obj throws rather than returning false.
+    /// Compares Id first, then every field with the static string.Equals; null strings compare
+    /// as values rather than throwing.
     /// </summary>
     public override bool Equals(object obj)
     {
@@ -59,9 +59,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Reservat
 
       if (maitres != null && maitres.Id.Equals(this.Id))
       {
-        return maitres.CreatedAt.Equals(this.CreatedAt) && maitres.ImageUrl.Equals(this.ImageUrl) && maitres.Discount.Equals(this.Discount)
-          && maitres.LoyaltyLevel.Equals(this.LoyaltyLevel) && maitres.Email.Equals(this.Email) && maitres.FirstName.Equals(this.FirstName)
-          && maitres.LastName.Equals(this.LastName) && maitres.PhoneNumber.Equals(this.PhoneNumber);
+        return maitres.CreatedAt.Equals(this.CreatedAt) && string.Equals(maitres.ImageUrl, this.ImageUrl) && string.Equals(maitres.Discount, this.Discount)
+          && string.Equals(maitres.LoyaltyLevel, this.LoyaltyLevel) && string.Equals(maitres.Email, this.Email) && string.Equals(maitres.FirstName, this.FirstName)
+          && string.Equals(maitres.LastName, this.LastName) && string.Equals(maitres.PhoneNumber, this.PhoneNumber);
       }
 
       return false;
