@@ -10,8 +10,8 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Reservat
     public MaitresCustomerInfo CustomerInfo { get; set; }
 
     /// <summary>
-    /// CheckedIn compares by Nullable equality, so two nulls match; a null CustomerInfo on obj
-    /// throws.
+    /// CheckedIn compares by Nullable equality, so two nulls match; CustomerInfo compares the
+    /// same way, so two nulls match and one null does not.
     /// </summary>
     public override bool Equals(object obj)
     {
@@ -19,7 +19,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Reservat
 
       if (maitres != null)
       {
-        return maitres.CheckedIn.Equals(this.CheckedIn) && maitres.CustomerInfo.Equals(this.CustomerInfo);
+        return maitres.CheckedIn.Equals(this.CheckedIn) && object.Equals(maitres.CustomerInfo, this.CustomerInfo);
       }
 
       return false;
