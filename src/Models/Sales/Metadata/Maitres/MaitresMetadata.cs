@@ -32,7 +32,7 @@ public class MaitresCustomerInfo
     public string PhoneNumber { get; }
     
     /// <summary>
-    /// Every field must match; a null string field on this instance makes the comparison throw.
+    /// Every field must match; a null string field matches only another null.
     /// </summary>
     public override bool Equals(object? obj)
     {
@@ -40,13 +40,13 @@ public class MaitresCustomerInfo
         {
             return info.Id.Equals(Id)&&
                    info.CreatedAt.Equals(CreatedAt) &&
-                   info.ImageUrl.Equals(ImageUrl) &&
-                   info.Discount.Equals(Discount) &&
-                   info.LoyaltyLevel.Equals(LoyaltyLevel) &&
-                   info.Email.Equals(Email) &&
-                   info.FirstName.Equals(FirstName) &&
-                   info.LastName.Equals(LastName) &&
-                   info.PhoneNumber.Equals(PhoneNumber);
+                   string.Equals(info.ImageUrl, ImageUrl) &&
+                   string.Equals(info.Discount, Discount) &&
+                   string.Equals(info.LoyaltyLevel, LoyaltyLevel) &&
+                   string.Equals(info.Email, Email) &&
+                   string.Equals(info.FirstName, FirstName) &&
+                   string.Equals(info.LastName, LastName) &&
+                   string.Equals(info.PhoneNumber, PhoneNumber);
         }
         return false;
     }
