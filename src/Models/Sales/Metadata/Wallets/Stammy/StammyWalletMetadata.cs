@@ -59,7 +59,7 @@ public class StammyWalletMetadata : IMetadata
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return HashCode.Combine(StammyCheckOutId, StammyUser, TerminalId);
     }
 
     public string GetMetadataType() => "StammyWallet";
