@@ -26,6 +26,7 @@ public class FilterQueryBuilder
 
         var results = new StringBuilder();
         var finalPropFilter = propertyFilters.Last();
+        var trailingLength = 0;
 
         foreach (var propertyFilter in propertyFilters)
         {
@@ -43,15 +44,20 @@ public class FilterQueryBuilder
                 {
                     results.Append(filter.Query(propertyFilter.Property, 
                         columns[propertyFilter.Property.ToLower()].ColumnName));
-                    // The condition type goes after every filter but the last one overall, so the
-                    // fragment never ends with AND or OR.
+                    trailingLength = 0;
+                    // The condition type goes after every filter but the last one overall; one left
+                    // behind by a skipped last filter is cut off after the loop.
                     if (propertyFilter != finalPropFilter || filter != finalFilter)
                     {
-                        results.Append($" {filter.ConditionType} ");
+                        var condition = $" {filter.ConditionType} ";
+                        results.Append(condition);
+                        trailingLength = condition.Length;
                     }
                 }
             }
         }
+
+        results.Length -= trailingLength;
 
         // Return TRUE to avoid issues with AND() or OR({})
         if (results.Length == 0)
