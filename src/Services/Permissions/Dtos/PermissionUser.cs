@@ -11,7 +11,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Services.Permissions.Dtos
     /// resolved, so an unlisted outlet refuses non-admins. PermissionGroups holds the definitions
     /// that tenant users' group Ids refer to.
     /// </summary>
-    public abstract class PermissionUser : IDto
+    public class PermissionUser : IDto
     {
         [JsonConstructor]
         public PermissionUser(
