@@ -35,6 +35,7 @@ public class TTimePeriod : ValueObject<TTimePeriod>
 	public bool Contains(DateTime dateTime, string timeZoneId)
 	{
 		var input = TimeOnly.FromDateTime(dateTime.ConvertFromUtc(timeZoneId));
+		if (Duration >= TimeSpan.FromDays(1)) return true;
 		// From.Add wraps past midnight, and IsBetween treats start > end as a window that crosses
 		// midnight. With From 22:00 and 4h, the end is 02:00; 23:30 and 01:00 are inside, 02:00 is
 		// not.
