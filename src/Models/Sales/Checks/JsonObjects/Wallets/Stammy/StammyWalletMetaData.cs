@@ -28,7 +28,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks.JsonObjects.W
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return HashCode.Combine(StammyCheckOutId, StammyUser, TerminalId);
     }
   }
 }
