@@ -34,6 +34,7 @@ public class C10OpeningHoursTests
         Assert.False(new TTimePeriod(new TimeOnly(8, 0), TimeSpan.FromHours(4)).ContainsMidnight());
         Assert.True(new TTimePeriod(new TimeOnly(8, 0), TimeSpan.FromHours(25)).ContainsMidnight());
         Assert.False(TTimePeriod.AllDay.ContainsMidnight());
+        Assert.True(new TTimePeriod(new TimeOnly(8, 0), TimeSpan.FromDays(1)).Contains(Utc(3, 4, 12), Stockholm));
         Assert.Throws<ArgumentException>(() => new TTimePeriod(new TimeOnly(8, 0), TimeSpan.FromSeconds(30)));
 
         // Tokyo has no daylight saving, so the shift does not depend on the day the test runs.
@@ -72,6 +73,7 @@ public class C10OpeningHoursTests
     public void Day_flag_helpers()
     {
         Assert.Throws<NotImplementedException>(() => DayOfWeekTypes.Weekend.AddDays(1));
+        Assert.Throws<NotImplementedException>(() => (DayOfWeekTypes.Monday | DayOfWeekTypes.Tuesday).AddDays(1));
         Assert.Equal(DayOfWeekTypes.Sunday, DayOfWeekTypes.Monday.ToPreviousDay());
         Assert.Equal(DayOfWeekTypes.Monday, DayOfWeekTypes.Sunday.ToNextDay());
         Assert.Equal(DayOfWeekTypes.Thursday, DayOfWeekTypes.Wednesday.ToNextDay());

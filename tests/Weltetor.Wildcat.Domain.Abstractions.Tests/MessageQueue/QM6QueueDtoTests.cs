@@ -5,9 +5,12 @@ using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events.Sms;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events.WebHooks;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Outlets;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Outlets.Clients.Poses;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.PrepaidWallets;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkouts;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Orders;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Taxes;
 using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
@@ -44,6 +47,21 @@ public class QM6QueueDtoTests
             Assert.Equal("Till 1", copy.Name);
             Assert.NotNull(copy.ControlUnitData);
         }
+    }
+
+    [Fact]
+    public void Nested_list_entries_survive_protobuf()
+    {
+        var vat = new TaxValue(TaxTypes.VAT, 25m);
+        var tax = new Tax(Guid.NewGuid(), Day, Day, Guid.NewGuid(), vat, true, null,
+            [new TaxOutletSettings(Guid.NewGuid(), Guid.NewGuid(), null, null, "c1", null, null, null, null)]);
+        Assert.Equal("c1", Proto(tax).OutletSettings.Single().Custom1);
+
+        var fee = new CheckoutFee(Guid.NewGuid(), Day, Day, Guid.NewGuid(), "Fee", null, null, [new CheckoutFeeTax(Guid.NewGuid(), Guid.NewGuid(), vat)]);
+        Assert.Equal(vat, Proto(fee).Taxes.Single().TaxValue);
+
+        var outlet = new Outlet { OpeningHours = [new OutletOpeningHours(HoursTypes.Exception, null, OrderFormats.TakeAway, "Lunch", null, true)] };
+        Assert.Equal("Lunch", Proto(outlet).OpeningHours.Single().Description);
     }
 
     [Fact]

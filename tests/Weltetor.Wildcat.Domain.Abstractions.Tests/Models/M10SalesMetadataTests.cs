@@ -3,8 +3,10 @@ using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks.JsonObjects;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Loyalty;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.PaymentProviders;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Reservation.Maitres;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.ICoupon;
 using MetadataLineItemDiscount = Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Loyalty.LineItemDiscount;
+using MetadataMaitresCustomerInfo = Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Maitres.MaitresCustomerInfo;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Tests.Models;
 
@@ -32,6 +34,8 @@ public class M10SalesMetadataTests
         Assert.Same(dst, ICouponMetadata.Merge(null, dst));
     }
 
+    private static readonly DateTime Day = new(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
     private static T RoundTrip<T>(T value) => JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
 
     [Fact]
@@ -41,6 +45,12 @@ public class M10SalesMetadataTests
         discount.SetOrderLineItemId("o1");
         Assert.Equal("o1", RoundTrip(discount).OrderLineItemId);
         Assert.Equal(discount, RoundTrip(discount));
+
+        var saleDiscount = new LineItemDiscount { SaleLineItemId = "s1", DiscountValue = 5m };
+        Assert.Equal(saleDiscount, RoundTrip(saleDiscount));
+        var guest = new MetadataMaitresCustomerInfo(1, Day, null, null, null, "g@example.com", "G", "H", null);
+        Assert.Equal(guest, RoundTrip(guest));
+        Assert.Equal(new MaitresMetadata { CheckedIn = Day }, RoundTrip(new MaitresMetadata { CheckedIn = Day }));
 
         var provider = new PaymentProviderMetaData("ext");
         Assert.Equal(provider, RoundTrip(provider));

@@ -106,6 +106,14 @@ public class Q1FilterTests
     }
 
     [Fact]
+    public void A_skipped_last_filter_leaves_no_dangling_condition()
+    {
+        var mismatched = PropertyFilter.Create("qty", new[] { "gt:5" }, Columns["name"]);
+
+        Assert.Equal("((n > @name_gt_0))", new[] { Make("name", "gt:5"), mismatched }.ToFilterQuery(Columns));
+    }
+
+    [Fact]
     public void Empty_input_is_true_and_misconfigured_columns_throw()
     {
         Assert.Equal("TRUE", Array.Empty<PropertyFilter>().ToFilterQuery(Columns));

@@ -26,6 +26,7 @@ public class Q2MetaFilterTests
     [Theory]
     [InlineData("k", "lt:abc", "((CASE WHEN jsonb_typeof(meta -> 'k') = 'number' AND FALSE THEN CAST(meta ->> 'k' AS numeric) < CAST(@k_lt_0 AS numeric) ELSE meta ->> 'k' < @k_lt_0 END))")]
     [InlineData("k", "lte:7", "((CASE WHEN jsonb_typeof(meta -> 'k') = 'number' AND TRUE THEN CAST(meta ->> 'k' AS numeric) <= CAST(@k_lte_0 AS numeric) ELSE meta ->> 'k' <= @k_lte_0 END))")]
+    [InlineData("k", "gt:1,5", "((CASE WHEN jsonb_typeof(meta -> 'k') = 'number' AND FALSE THEN CAST(meta ->> 'k' AS numeric) > CAST(@k_gt_0 AS numeric) ELSE meta ->> 'k' > @k_gt_0 END))")]
     [InlineData("k", "gte:7", "((CASE WHEN jsonb_typeof(meta -> 'k') = 'number' AND TRUE THEN CAST(meta ->> 'k' AS numeric) >= CAST(@k_gte_0 AS numeric) ELSE meta ->> 'k' >= @k_gte_0 END))")]
     [InlineData("it's", "null", "((meta ? 'it''s' AND meta ->> 'it''s' IS NULL))")]
     [InlineData("k", "notnull", "((meta ? 'k' AND meta ->> 'k' IS NOT NULL))")]

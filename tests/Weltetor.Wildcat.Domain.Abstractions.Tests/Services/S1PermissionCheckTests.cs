@@ -1,4 +1,5 @@
 using Autofac;
+using Newtonsoft.Json;
 using Weltetor.Wildcat.Domain.Abstractions.Databases.MongoDB;
 using Weltetor.Wildcat.Domain.Abstractions.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
@@ -94,6 +95,17 @@ public class S1PermissionCheckTests
         var provider = new Provider(admin, HttpContextTypes.ApiToken);
         await Assert.ThrowsAsync<BadRequestException>(() => Service(provider).CheckPermissionAsync(new TenantCommand(T), P, "denied", default));
         Assert.Equal(0, provider.ByIdCalls);
+    }
+
+    [Fact]
+    public async Task StoredUserReadsBackFromJsonAndIsChecked()
+    {
+        var stored = JsonConvert.DeserializeObject<PermissionUser>(JsonConvert.SerializeObject(new User(false, [_tu], [Outlet])));
+
+        var result = await Service(new Provider(stored)).CheckPermissionAsync(new OutletCommand(T, O), P, "denied", default);
+
+        Assert.Equal(O, result.Outlet.Id);
+        Assert.Equal(_tu.Id, result.TenantUser.Id);
     }
 
     [Fact]
