@@ -14,7 +14,7 @@ public static class SupportedLangugageCodes
     /// </summary>
     public static bool HasCode(string code)
     {
-        var propertyList = typeof(SupportedLangugageCodes).GetFields(BindingFlags.Static | BindingFlags.Public);
+        var fields = typeof(SupportedLangugageCodes).GetFields(BindingFlags.Static | BindingFlags.Public);
 
         if (string.IsNullOrWhiteSpace(code))
         {
@@ -22,6 +22,6 @@ public static class SupportedLangugageCodes
         }
 
         // The match is exact and case-sensitive: "sv-se" is not found.
-        return propertyList.Any(f => code.Equals(f.GetValue(null)));
+        return fields.Any(f => code.Equals(f.GetValue(null)));
     }
 }

@@ -79,8 +79,8 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
 
 			// Each tax is worked out on the full tax-inclusive amount, and all of them are
 			// subtracted.
-			var amountInclTaxAmount = amountInclTax.Amount - TaxValues.Sum(i => i.GetTaxAmount(amountInclTax).Amount);
-			return new Money(amountInclTaxAmount, new CurrencyCode(amountInclTax.CurrencyCode));
+			var amountExclTax = amountInclTax.Amount - TaxValues.Sum(i => i.GetTaxAmount(amountInclTax).Amount);
+			return new Money(amountExclTax, new CurrencyCode(amountInclTax.CurrencyCode));
 		}
 
 		/// <summary>
@@ -98,9 +98,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
 		{
 			var items = new TaxValue[TaxValues.Count];
 			var index = 0;
-			foreach (var tag in TaxValues)
+			foreach (var tax in TaxValues)
 			{
-				items[index++] = tag.CopyOf();
+				items[index++] = tax.CopyOf();
 			}
 
 			return new TaxAmounts(items);
@@ -108,9 +108,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
 
 		public IEnumerator<TaxValue> GetEnumerator()
 		{
-			foreach (var tag in TaxValues)
+			foreach (var tax in TaxValues)
 			{
-				yield return tag;
+				yield return tax;
 			}
 		}
 
@@ -123,9 +123,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
 		{
 			// Equality depends on the order of the taxes.
 			yield return TaxValues.Count;
-			foreach (var tag in TaxValues)
+			foreach (var tax in TaxValues)
 			{
-				yield return tag;
+				yield return tax;
 			}
 		}
 	}
