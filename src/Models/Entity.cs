@@ -29,7 +29,7 @@ public abstract class Entity : IEntity
     /// </summary>
     protected Entity(Guid id)
     {
-        if (id is var empty && empty == Guid.Empty)
+        if (id == Guid.Empty)
         {
             throw new ArgumentException("The parameter id cannot be empty");
         }

@@ -8,7 +8,7 @@ public abstract class OutletAggregateRoot : Entity, IOutletAggregateRoot
     public OutletAggregateRoot(Guid outletId)
         : base()
     {
-        OutletId = outletId is var empty && empty == Guid.Empty ? 
+        OutletId = outletId == Guid.Empty ? 
                    throw new ArgumentException(nameof(outletId)) : 
                    outletId;
     }
@@ -16,7 +16,7 @@ public abstract class OutletAggregateRoot : Entity, IOutletAggregateRoot
     public OutletAggregateRoot(Guid id, Guid outletId)
         : base(id)
     {
-        OutletId = outletId is var empty && empty == Guid.Empty ? 
+        OutletId = outletId == Guid.Empty ? 
                    throw new ArgumentException(nameof(outletId)) : 
                    outletId;
     }
