@@ -85,7 +85,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Metrics
         {
             if (_metrics.TryGetValue(name, out var metric))
             {
-                return metric is IGauge counter ? counter
+                return metric is IGauge gauge ? gauge
                     : throw new ArgumentException($"Debug metrics manager contains a metric with name {name} but it is not a gauge");
             }
 

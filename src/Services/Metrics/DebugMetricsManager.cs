@@ -32,11 +32,11 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Services.Metrics
 
         public ICounter GetCounter(string label, string[] subLabels = null)
         {
-            if (Metrics.TryGetValue(label, out var gauge))
+            if (Metrics.TryGetValue(label, out var metric))
             {
-                if (gauge is ICounter)
+                if (metric is ICounter)
                 {
-                    return gauge as ICounter;
+                    return metric as ICounter;
                 }
 
                 throw new ArgumentException("Debug metrics manager contains a metric with label " + label + " but it is not a counter");
@@ -46,17 +46,17 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Services.Metrics
             // the lock so two callers racing on a new name both get the same instance.
             lock (Metrics)
             {
-                if (Metrics.TryGetValue(label, out gauge))
+                if (Metrics.TryGetValue(label, out metric))
                 {
                     // A metric added by another thread between the two lookups is cast without a
                     // kind check, so a non-counter yields null here rather than an exception.
-                    return gauge as ICounter;
+                    return metric as ICounter;
                 }
-                gauge = new DebugCounter(label, subLabels);
-                Metrics.TryAdd(label, gauge);
+                metric = new DebugCounter(label, subLabels);
+                Metrics.TryAdd(label, metric);
             }
 
-            return gauge as ICounter;
+            return metric as ICounter;
         }
 
         public IGauge GetGauge(string label, string[] subLabels = null)
@@ -90,9 +90,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Services.Metrics
         {
             // An unknown name returns null, which the Increase, Decrease and Set methods turn into
             // an ArgumentException.
-            if (Metrics.TryGetValue(name, out var gauge))
+            if (Metrics.TryGetValue(name, out var metric))
             {
-                return gauge;
+                return metric;
             }
 
             return null;
