@@ -36,15 +36,15 @@ public static class DateTimeExtensions
     /// </summary>
     public static DateTime ConvertFromUtc(this DateTime dateTime, string timeZoneId)
     {
-        var targetTime = TZConvert.GetTimeZoneInfo(timeZoneId);
-        return TimeZoneInfo.ConvertTimeFromUtc(dateTime, targetTime);
+        var targetTimeZone = TZConvert.GetTimeZoneInfo(timeZoneId);
+        return TimeZoneInfo.ConvertTimeFromUtc(dateTime, targetTimeZone);
     }
 
     public static DateTime ConvertToUtc(this DateTime dateTime, string timeZoneId)
     {
-        var sourceTime = TZConvert.GetTimeZoneInfo(timeZoneId);
+        var sourceTimeZone = TZConvert.GetTimeZoneInfo(timeZoneId);
         // A Kind of Utc with a non-UTC zone, or a time that does not exist in that zone, throws.
-        return TimeZoneInfo.ConvertTimeToUtc(dateTime, sourceTime);
+        return TimeZoneInfo.ConvertTimeToUtc(dateTime, sourceTimeZone);
     }
     
     /// <summary>

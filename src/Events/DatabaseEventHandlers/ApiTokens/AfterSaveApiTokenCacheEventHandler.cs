@@ -1,4 +1,4 @@
-using MemoryCache = Microsoft.Extensions.Caching.Memory.IMemoryCache;
+using Microsoft.Extensions.Caching.Memory;
 using Weltetor.Wildcat.Domain.Abstractions.Events.DatabaseEvents;
 using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens;
 using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Queries;
@@ -9,9 +9,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Events.DatabaseEventHandlers.ApiT
 public class AfterSaveApiTokenCacheEventHandler : IAfterSaveChangesEvent
 {
     private readonly ICacheDatabase _cacheDatabase;
-    private readonly MemoryCache _memoryCache;
+    private readonly IMemoryCache _memoryCache;
 
-    public AfterSaveApiTokenCacheEventHandler(ICacheDatabase cacheDatabase, MemoryCache memoryCache)
+    public AfterSaveApiTokenCacheEventHandler(ICacheDatabase cacheDatabase, IMemoryCache memoryCache)
     {
         _cacheDatabase = cacheDatabase;
         _memoryCache = memoryCache;
