@@ -7,7 +7,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Orders;
 
 /// <summary>
 /// IMPORTANT NOTE: You need to make all your changed additive if you introduce changes to them.
-/// This is necessary since we use the Protobuff.Net serializer and they used field order for
+/// This is necessary since we use the protobuf-net serializer and they used field order for
 /// the serialization that's why it's a backwards compatibility thing, I don't make the rules ;)
 /// </summary>
 [ProtoContract]
