@@ -22,11 +22,11 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
             // Required for proto buffers
         }
 
-        public static LanguageCode Swedish => new LanguageCode("sv-SE");
+        public static LanguageCode Swedish => new LanguageCode(SupportedLangugageCodes.Swedish);
 
-        public static LanguageCode English => new LanguageCode("en-US");
+        public static LanguageCode English => new LanguageCode(SupportedLangugageCodes.English);
 
-        public static LanguageCode Norwegian => new LanguageCode("nb-NO");
+        public static LanguageCode Norwegian => new LanguageCode(SupportedLangugageCodes.Norwegian);
 
         /// <summary>
         /// Reports the language code e.g. 'sv-SE'

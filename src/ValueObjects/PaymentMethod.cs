@@ -127,7 +127,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects
         /// <summary>
         /// Same id as UnknownId but a distinct method, because equality also compares Type.
         /// </summary>
-        public static PaymentMethod ComoUnknown => new PaymentMethod("Unknown", PaymentMethodTypes.Como);
+        public static PaymentMethod ComoUnknown => new PaymentMethod(UnknownId, PaymentMethodTypes.Como);
 
         public static PaymentMethod ComoMeanOfPayment => new PaymentMethod("Como MeanOfPayment", PaymentMethodTypes.Como);
 

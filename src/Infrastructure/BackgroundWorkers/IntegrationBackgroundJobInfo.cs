@@ -5,7 +5,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Infrastructure.BackgroundWorkers;
 public abstract class IntegrationBackgroundJobInfo : IBackgroundJobInfo
 {
     public Guid? CorrelationId { get; private set; } = null;
-    public string GetQueueName() => "integration-events";
+    public string GetQueueName() => BackgroundWorkerQueues.IntegrationEvents;
     /// <summary>
     /// Null unless a subclass overrides it.
     /// </summary>

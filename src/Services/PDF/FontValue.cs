@@ -2,6 +2,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Services.PDF;
 
 using ProtoBuf;
 
+using Constants;
 using ValueObjects;
 
 /// <summary>
@@ -17,11 +18,11 @@ public class FontValue : ValueObject<FontValue>
     {
     }
 
-    public FontValue(float fontSize) : this(fontSize, Styles.Normal, "#000000")
+    public FontValue(float fontSize) : this(fontSize, Styles.Normal, HexColors.Black)
     {
     }
 
-    public FontValue(float size, Styles style) : this(size, style, "#000000")
+    public FontValue(float size, Styles style) : this(size, style, HexColors.Black)
     {
     }
 

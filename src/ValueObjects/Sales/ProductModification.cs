@@ -1,4 +1,5 @@
 using Weltetor.Wildcat.Domain.Abstractions.Exceptions;
+using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Modifications;
 using Newtonsoft.Json;
 using ProtoBuf;
 using StringExtensions = Weltetor.Wildcat.Domain.Abstractions.Extensions.StringExtensions;
@@ -79,12 +80,12 @@ public class ProductModification : ValueObject<ProductModification>
         {
             switch (Modification)
             {
-                case "Add":
+                case ProductModificationTypes.Add:
                     // Free units are not charged. For example, cost 1.50, quantity 3 and free 1
                     // gives 1.50 × 2 = 3.00.
                     return new Money(Cost!.Amount * (Quantity - FreeAmount).Value, new CurrencyCode(Cost.CurrencyCode));
-                case "Remove":
-                case "Replace":
+                case ProductModificationTypes.Remove:
+                case ProductModificationTypes.Replace:
                     // Remove and Replace carry a flat cost that does not depend on quantity.
                     return Cost!.CopyOf();
                 default:
@@ -100,14 +101,14 @@ public class ProductModification : ValueObject<ProductModification>
         {
             switch (Modification)
             {
-                case "Add":
+                case ProductModificationTypes.Add:
                     if (MaterialCost == null)
                         return null;
                     // Material cost counts every unit, free ones included. For example, material
                     // 0.40 and quantity 3 gives 1.20.
                     return new Money(MaterialCost.Amount * Quantity!.Value, new CurrencyCode(MaterialCost.CurrencyCode));
-                case "Remove":
-                case "Replace":
+                case ProductModificationTypes.Remove:
+                case ProductModificationTypes.Replace:
                     return MaterialCost?.CopyOf();
                 default:
                     throw new NotSupportedException($"Modification {Modification} is not supported");
@@ -137,7 +138,7 @@ public class ProductModification : ValueObject<ProductModification>
         if (freeAmount > quantity)
             throw new BadRequestException("Free amount cannot be more than quantity!");
 
-        return new ProductModification("Add", cost, materialCost, position, ingredientToAdd, null, addOnGroup, quantity, freeAmount);
+        return new ProductModification(ProductModificationTypes.Add, cost, materialCost, position, ingredientToAdd, null, addOnGroup, quantity, freeAmount);
     }
 
     public static ProductModification CreateRemoveIngredientModification(ProductIngredient ingredientToRemove, Money cost, Money materialCost, SortPosition position)
@@ -145,7 +146,7 @@ public class ProductModification : ValueObject<ProductModification>
         if (ingredientToRemove is null)
             throw new ArgumentNullException(nameof(ingredientToRemove));
 
-        return new ProductModification("Remove", cost, materialCost, position, ingredientToRemove, null, null, null, null);
+        return new ProductModification(ProductModificationTypes.Remove, cost, materialCost, position, ingredientToRemove, null, null, null, null);
     }
 
     public static ProductModification CreateReplaceIngredientModification(ProductIngredient ingredientToReplace, ProductIngredient ingredientReplacement, Money cost, Money materialCost, SortPosition position)
@@ -155,22 +156,22 @@ public class ProductModification : ValueObject<ProductModification>
         if (ingredientReplacement is null)
             throw new ArgumentNullException(nameof(ingredientReplacement));
 
-        return new ProductModification("Replace", cost, materialCost, position, ingredientToReplace, ingredientReplacement, null, null, null);
+        return new ProductModification(ProductModificationTypes.Replace, cost, materialCost, position, ingredientToReplace, ingredientReplacement, null, null, null);
     }
 
     public override string ToString()
     {
         switch (Modification)
         {
-            case "Add":
+            case ProductModificationTypes.Add:
                 // One unit prints as "+ Name", with a space. More units print as "+3x Name", with
                 // no space.
                 if (Quantity == Abstractions.ValueObjects.Quantity.One)
                     return $"+ {Ingredient.Name}";
                 return $"+{Quantity}x {Ingredient.Name}";
-            case "Remove":
+            case ProductModificationTypes.Remove:
                 return $"-{Ingredient.Name}";
-            case "Replace":
+            case ProductModificationTypes.Replace:
                 return $"{Ingredient.Name} -> {Replacement!.Name}";
         }
 

@@ -11,7 +11,7 @@ public class WorkerOptionsAttribute : Attribute
     public WorkerOptionsAttribute()
     {
         // The parameterless form skips validation and leaves RetryAttempts at zero.
-        QueueName = "default";
+        QueueName = BackgroundWorkerQueues.Default;
     }
 
     public WorkerOptionsAttribute(string queueName)
