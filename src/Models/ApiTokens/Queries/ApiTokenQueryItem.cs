@@ -1,3 +1,4 @@
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 using Weltetor.Wildcat.Domain.Abstractions.Databases;
 using Weltetor.Wildcat.Domain.Abstractions.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.Extensions;
@@ -11,7 +12,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Queries;
 /// wire format, so existing numbers must not be reused or renumbered.
 /// </summary>
 [ProtoContract]
-[DatabaseModelProperties(DatabaseType.Redis, CollectionName = "ApiToken", TimeToLiveSeconds = 24 * 60 * 60, Version = "1.0")]
+[DatabaseModelProperties(DatabaseType.Redis, CollectionName = DatabaseCollection.ApiToken, TimeToLiveSeconds = DatabaseCollection.TimeToLiveApiToken, Version = "1.0")]
 public class ApiTokenQueryItem : Dto<ApiTokenQueryItem>, IDtoable<ApiTokenDto>, ICacheableDto
 {
     public static Version Version = new Version(1, 0);

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.PaymentProviders
 {
@@ -53,6 +54,6 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.PaymentP
 
         public override int GetHashCode() => base.GetHashCode();
 
-        public string GetMetadataType() => "PaymentProvider";
+        public string GetMetadataType() => MetadataTypes.PaymentProvider;
     }
 }

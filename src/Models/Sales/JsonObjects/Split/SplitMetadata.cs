@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Split
 {
@@ -19,6 +20,6 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.JsonObjects.Split
         public Guid OriginalParentId { get; }
         public Guid ParentId { get; }
 
-        public string GetMetadataType() => "Split";
+        public string GetMetadataType() => MetadataTypes.Split;
     }
 }

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.GiftCards;
 
@@ -58,6 +59,6 @@ public class GiftCardMetadata : IMetadata
     {
         // The casing here differs from the class name, and this exact string is the metadata type
         // key.
-        return "Giftcard";
+        return MetadataTypes.Giftcard;
     }
 }

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.ICoupon;
 
@@ -123,6 +124,6 @@ public class ICouponMetadata : IMetadata
     public string GetMetadataType()
     {
         // The type key string must match the key used wherever this metadata is stored or read.
-        return "ICoupon";
+        return MetadataTypes.ICoupon;
     }
 }

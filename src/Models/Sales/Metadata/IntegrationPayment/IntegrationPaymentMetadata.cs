@@ -1,5 +1,6 @@
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.IntegrationPayment;
 
@@ -26,5 +27,5 @@ public class IntegrationPaymentMetadata: IMetadata
     public string? ExternalReference { get; private set; }
     public DateTime? ExternalTimeStamp { get; private set; }
     
-    public string GetMetadataType() => "IntegrationPayment";
+    public string GetMetadataType() => MetadataTypes.IntegrationPayment;
 }

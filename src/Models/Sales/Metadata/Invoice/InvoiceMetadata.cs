@@ -1,5 +1,6 @@
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Invoice;
 
@@ -32,5 +33,5 @@ public class InvoiceMetadata : IMetadata
         return false;
     }
 
-    public string GetMetadataType() => "Invoice";
+    public string GetMetadataType() => MetadataTypes.Invoice;
 }

@@ -1,6 +1,7 @@
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Loyalty;
 
@@ -313,7 +314,7 @@ public class LoyaltyMetadata: IMetadata
         return base.GetHashCode();
     }
 
-    public string GetMetadataType() => "Loyalty";
+    public string GetMetadataType() => MetadataTypes.Loyalty;
 }
 
 /// <summary>

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Maitres;
 
@@ -93,7 +94,7 @@ public class MaitresMetadata: IMetadata
         return base.GetHashCode();
     }
 
-    public string GetMetadataType() => "Maitres";
+    public string GetMetadataType() => MetadataTypes.Maitres;
 
     public void SetCheckedIn(DateTime? checkedIn)
     {

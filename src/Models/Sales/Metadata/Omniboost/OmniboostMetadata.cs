@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Omniboost;
 
@@ -36,5 +37,5 @@ public class OmniboostMetadata: IMetadata
         return base.GetHashCode();
     }
 
-    public string GetMetadataType() => "Omniboost";
+    public string GetMetadataType() => MetadataTypes.Omniboost;
 }

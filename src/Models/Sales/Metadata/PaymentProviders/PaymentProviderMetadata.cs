@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.PaymentProviders;
 
@@ -63,5 +64,5 @@ public class PaymentProviderMetadata : IMetadata
         return base.GetHashCode();
     }
 
-    public string GetMetadataType() => "PaymentProvider";
+    public string GetMetadataType() => MetadataTypes.PaymentProvider;
 }

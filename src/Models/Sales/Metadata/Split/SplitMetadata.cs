@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Split;
 
@@ -19,5 +20,5 @@ public class SplitMetadata : IMetadata
 
     public Guid ParentId { get; }
     
-    public string GetMetadataType() => "Split";
+    public string GetMetadataType() => MetadataTypes.Split;
 }

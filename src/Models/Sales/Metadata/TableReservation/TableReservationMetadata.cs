@@ -1,5 +1,6 @@
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.TableReservation;
 
@@ -89,5 +90,5 @@ public class TableReservationMetadata : IMetadata
         CustomNote = customNote;
     }
 
-    public string GetMetadataType() => "TableReservation";
+    public string GetMetadataType() => MetadataTypes.TableReservation;
 }

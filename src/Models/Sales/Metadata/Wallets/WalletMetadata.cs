@@ -2,6 +2,7 @@ using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Weltetor.Wildcat.Domain.Abstractions.Models;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Wallets;
 
@@ -104,6 +105,6 @@ public class WalletMetadata : IMetadata
     /// </summary>
     public string GetMetadataType()
     {
-        return "Wallet";
+        return MetadataTypes.Wallet;
     }
 }

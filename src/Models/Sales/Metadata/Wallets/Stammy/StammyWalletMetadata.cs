@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Weltetor.Wildcat.Domain.Abstractions.Constants;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.Wallets.Stammy;
 
@@ -62,5 +63,5 @@ public class StammyWalletMetadata : IMetadata
         return HashCode.Combine(StammyCheckOutId, StammyUser, TerminalId);
     }
 
-    public string GetMetadataType() => "StammyWallet";
+    public string GetMetadataType() => MetadataTypes.StammyWallet;
 }
