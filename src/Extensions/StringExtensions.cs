@@ -44,8 +44,7 @@ public static class StringExtensions
 
         using (var hash = SHA256.Create())
         {
-            Encoding enc = Encoding.UTF8;
-            foreach (byte b in hash.ComputeHash(enc.GetBytes(value)))
+            foreach (byte b in hash.ComputeHash(Encoding.UTF8.GetBytes(value)))
                 builder.Append(b.ToString("x2"));
         }
 

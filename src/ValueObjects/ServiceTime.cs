@@ -75,7 +75,6 @@ public class ServiceTime : ValueObject<ServiceTime>
 
     private int CompareTimeWithMinutePrecision(DateTime firstTime, DateTime secondTime)
     {
-        var comparer = DateTimeComparer.MinutePrecision(1);
-        return comparer.Compare(firstTime, secondTime);
+        return DateTimeComparer.MinutePrecision(1).Compare(firstTime, secondTime);
     }
 }

@@ -53,8 +53,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.Models.Printing
         {
             for (var x = 0; x < lines; x++)
             {
-                var output = new OutputNewLine();
-                _output.Add(output);
+                _output.Add(new OutputNewLine());
             }
         }
 

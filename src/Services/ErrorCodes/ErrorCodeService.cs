@@ -21,9 +21,8 @@ public class ErrorCodeService : IErrorCodeService
 
         // Only types marked with ErrorCode directly count, not ones inheriting the attribute.
         var allTypes = AppDomain.CurrentDomain.GetAssemblies()
-            .SelectMany(assembly => assembly.GetTypes(), (assembly, type) => new { assembly = assembly, type = type })
-            .Where(a => a.type.IsDefined(typeof(ErrorCode), false))
-            .Select(a => a.type);
+            .SelectMany(assembly => assembly.GetTypes())
+            .Where(type => type.IsDefined(typeof(ErrorCode), false));
 
         var codes = new List<ErrorCodeInfo>();
 

@@ -70,8 +70,7 @@ public class Print : ValueObject<Print>
     {
         for (var i = 0; i < lines; i++)
         {
-            var ret = new OutputNewLine();
-            _output.Add(ret);
+            _output.Add(new OutputNewLine());
         }
     }
 
