@@ -5,7 +5,7 @@ using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Metadata.PaymentProvider
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Tests.Models;
 
-public class ModelSlipTests
+public class ModelRegressionTests
 {
     [Fact]
     public void ResponseBaseDto_accepts_a_successful_result()

@@ -7,7 +7,7 @@ using OldPrinting = Weltetor.Wildcat.Domain.Abstractions.Models.Printing;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.Tests.Core;
 
-public class ValueObjectSlipTests
+public class ValueObjectRegressionTests
 {
     [Fact]
     public void GreaterOrEqualTreatsNullAsBelowAnyQuantity()
