@@ -21,13 +21,13 @@ public static class BackgroundWorkerQueues
     /// <summary>
     /// Filled once by the static constructor from the constant values.
     /// </summary>
-    private static readonly List<string> _fields;
+    private static readonly List<string> _queueNames;
 
     static BackgroundWorkerQueues()
     {
         // Reflects over the public static fields, so any public static field added later must hold
         // a non-null value. A null value would throw while the type starts up.
-        _fields = typeof(BackgroundWorkerQueues)
+        _queueNames = typeof(BackgroundWorkerQueues)
                   .GetFields(System.Reflection.BindingFlags.Static |
                              System.Reflection.BindingFlags.Public |
                              System.Reflection.BindingFlags.FlattenHierarchy)
@@ -37,6 +37,6 @@ public static class BackgroundWorkerQueues
     public static bool IsValid(string queueName)
     {
         // The match is exact and case-sensitive, so "Default" is not valid.
-        return _fields.Contains(queueName);
+        return _queueNames.Contains(queueName);
     }
 }
