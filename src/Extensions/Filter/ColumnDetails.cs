@@ -58,22 +58,10 @@ public class ColumnDetails<T> : ColumnDetails
                     continue;
                 }
 
-                try
-                {
-                    if (typeof(T).IsEnum || (_underlyingNullableType?.IsEnum ?? false))
-                    {
-                        // Enum list items, nullable or not, are stored as int.
-                        var castedIntValue = (int) converter.ConvertFrom(val);
-                        result.Add(castedIntValue);
-                    }
-                    else
-                    {
-                        var castedValue = ConvertData(val);
-                        if (castedValue != null) result.Add(castedValue);
-                    }
-                }
-                catch (FormatException) { }
-                catch (ArgumentException) { }
+                // Each item converts as a single value does: enum items, nullable or not, become
+                // int, and an item that does not convert is left out.
+                var castedValue = ConvertData(val);
+                if (castedValue != null) result.Add(castedValue);
             }
 
             if (result.Any())
