@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events;
+using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.ProductGroups;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products;
 using Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.Products.Variants;
@@ -35,6 +36,16 @@ public class A1AuditLogEventTests
 
         var old = JsonConvert.DeserializeObject<ProductNameChangedAuditLogEvent>(json.Replace("\"AuditLogMetadata\"", "\"AuditLogMetaData\""));
         Assert.Equal(User, old.AuditLogMetadata.IdentityUserId);
+    }
+
+    [Fact]
+    public void OlderCashboxEventsAnswerTheCashboxInterface()
+    {
+        var open = new OpenCashboxAuditEvent(Guid.NewGuid(), Guid.NewGuid(), "Till 1", User, T, null, true, _meta, default);
+        ICashboxStatusAuditLogEvent e = JsonConvert.DeserializeObject<OpenCashboxAuditEvent>(JsonConvert.SerializeObject(open));
+        Assert.Equal((open.PosId, "Till 1", (Guid?)User, T, _meta), (e.ClientId, e.ClientName, e.TenantUserId, e.Timestamp, e.AuditLogMetadata));
+        ICashboxStatusAuditLogEvent close = new CloseCashboxAuditEvent(Guid.NewGuid(), Guid.NewGuid(), "Till 2", User, T, T, _meta, default);
+        Assert.Equal(("Till 2", (Guid?)User), (close.ClientName, close.TenantUserId));
     }
 
     [Fact]

@@ -53,6 +53,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients
 
         public CashBoxActionTypes ActionType { get; }
 
+        Guid ICashboxStatusAuditLogEvent.ClientId => PosId;
+
+        string ICashboxStatusAuditLogEvent.ClientName => PosName;
+
+        Guid? ICashboxStatusAuditLogEvent.TenantUserId => UserId;
+
+        DateTime ICashboxStatusAuditLogEvent.Timestamp => TimeStamp;
+
         /// <summary>
         /// Fixed at 1.0; changing the constructor shape without raising this leaves old and new
         /// payloads indistinguishable.

@@ -58,6 +58,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.AuditLogs.Events.OutletClients
 
         public CashBoxActionTypes ActionType { get; }
 
+        Guid ICashboxStatusAuditLogEvent.ClientId => PosId;
+
+        string ICashboxStatusAuditLogEvent.ClientName => PosName;
+
+        Guid? ICashboxStatusAuditLogEvent.TenantUserId => UserId;
+
+        DateTime ICashboxStatusAuditLogEvent.Timestamp => TimeStamp;
+
         /// <summary>
         /// Reports 1.0 like the close event; raise it when the serialized shape changes.
         /// </summary>
