@@ -9,6 +9,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Printing;
 [ProtoContract]
 public class Print : ValueObject<Print>
 {
+    [ProtoMember(4)]
     private readonly List<OutputBase> _output;
 
     public Print(string type)
@@ -29,6 +30,7 @@ public class Print : ValueObject<Print>
 
     private Print()
     {
+        _output = new List<OutputBase>();
     }
 
     [ProtoMember(1)]

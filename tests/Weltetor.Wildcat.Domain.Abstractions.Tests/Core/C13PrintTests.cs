@@ -27,6 +27,23 @@ public class C13PrintTests
     }
 
     [Fact]
+    public void Print_job_survives_protobuf_with_item_types()
+    {
+        var print = new Print("Receipt").SetOpenCashBox(true);
+        print.Text("Total").SetIsEndOfLine(false);
+        print.Separator();
+        print.Image("AQID").SetWidthRatio(0.5m);
+
+        var back = ProtoBuf.Serializer.DeepClone(print);
+
+        Assert.Equal(print, back);
+        Assert.Equal(print.Output.Select(o => (o.GetType(), o.OutputType, o.IsEndOfLine)),
+            back.Output.Select(o => (o.GetType(), o.OutputType, o.IsEndOfLine)));
+        back.NewLine();
+        Assert.Equal(4, back.Output.Count);
+    }
+
+    [Fact]
     public void Items_are_added_inserted_and_replaced_in_order()
     {
         var print = new Print("Kitchen");

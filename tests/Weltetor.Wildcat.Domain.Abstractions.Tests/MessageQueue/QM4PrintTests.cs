@@ -30,7 +30,7 @@ public class QM4PrintTests
         var i = queue.Output[3];
         Assert.Equal((OutputTypes.OutputImage, "AAAA", (decimal?)0.5m), (i.OutputType, i.ImageAsString, i.WidthRatio));
 
-        foreach (var q in new[] { queue, JsonConvert.DeserializeObject<Print>(JsonConvert.SerializeObject(queue)) })
+        foreach (var q in new[] { queue, JsonConvert.DeserializeObject<Print>(JsonConvert.SerializeObject(queue)), ProtoBuf.Serializer.DeepClone(queue) })
         {
             var back = q.ToPrint();
             Assert.Equal(domain, back);

@@ -3,14 +3,19 @@ using Newtonsoft.Json.Linq;
 using ProtoBuf;
 using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events.Outlets.Clients;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events.Sms;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events.WebHooks;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.ExternalIntegrationData;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.ExternalIntegrationData.Fortnox;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Outlets;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Outlets.Clients.Poses;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.PermissionGroups;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.PrepaidWallets;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkouts;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Orders;
 using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Taxes;
+using Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Users.Customers;
 using Weltetor.Wildcat.Domain.Abstractions.Models.ApiTokens.Dtos;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 
@@ -62,6 +67,33 @@ public class QM6QueueDtoTests
 
         var outlet = new Outlet { OpeningHours = [new OutletOpeningHours(HoursTypes.Exception, null, OrderFormats.TakeAway, "Lunch", null, true)] };
         Assert.Equal("Lunch", Proto(outlet).OpeningHours.Single().Description);
+
+        var group = new PermissionGroup(Guid.NewGuid(), Day, Day, Guid.NewGuid(), "Staff", [new PermissionGroupPermission(Guid.NewGuid(), Guid.NewGuid())]);
+        Assert.Equal(group.Permissions.Single().PermissionId, Proto(group).Permissions.Single().PermissionId);
+
+        var modification = new CheckoutItemProductModification(null, "Cheese", null, null, null, null, null, null, null, null, null, null, "add", null);
+        var item = new CheckoutItem(Guid.NewGuid(), Day, Day, null, null, false, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+            [modification], [new CheckoutTax(Guid.NewGuid(), Guid.NewGuid(), vat)]);
+        var itemBack = Proto(item);
+        Assert.Equal(("Cheese", vat), (itemBack.Modifications.Single().ItemName, itemBack.Taxes.Single().TaxValue));
+
+        var customer = new Customer { Addresses = [new CustomerAddress(Guid.NewGuid(), Day, Day, default, "Home", null, null)],
+            MessagingProviders = [new MessagingProvider(Guid.NewGuid(), Day, Day, "ext-1", null, default)] };
+        var customerBack = Proto(customer);
+        Assert.Equal(("Home", "ext-1"), (customerBack.Addresses.Single().Title, customerBack.MessagingProviders.Single().ExternalIdentifier));
+    }
+
+    [Fact]
+    public void Base_and_date_members_survive_protobuf()
+    {
+        var close = Proto(new CashBoxCloseEvent(Guid.NewGuid(), Guid.NewGuid(), "Till 1", Day, Guid.NewGuid(), Day.AddHours(1)));
+        Assert.Equal(("Till 1", Day), (close.PosName, close.TimeStamp));
+        Assert.NotEqual(Guid.Empty, close.OutletId);
+        Assert.Equal("Till 2", Proto(new CashBoxOpenEvent(Guid.NewGuid(), Guid.NewGuid(), "Till 2", Day, null, null)).PosName);
+
+        var token = new FortnoxAuthToken("access", "refresh", "scope", 3600, "Bearer");
+        var data = Proto(new ExternalIntegrationData(Guid.NewGuid(), Guid.NewGuid(), default, "x", new FortnoxData(token), Day, Day.AddDays(1)));
+        Assert.Equal((Day, Day.AddDays(1), "access"), (data.Created, data.Modified, data.FortnoxData.AuthToken.AccessToken));
     }
 
     [Fact]

@@ -4,10 +4,6 @@ using Weltetor.Wildcat.Domain.Abstractions.Enums;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.ExternalIntegrationData;
-/// <summary>
-/// Only members tagged 1 to 5 are serialized; Created and Modified have no tag, so they are not
-/// sent by protobuf.
-/// </summary>
 [ProtoContract]
 public class ExternalIntegrationData : IMessageQueueDto
 {
@@ -40,10 +36,9 @@ public class ExternalIntegrationData : IMessageQueueDto
     /// </summary>
     [ProtoMember(5)]
     public FortnoxData FortnoxData { get; set; }
-    /// <summary>
-    /// No ProtoMember attribute, so after a protobuf round trip this arrives as default(DateTime).
-    /// </summary>
+    [ProtoMember(6)]
     public DateTime Created { get; set; }
+    [ProtoMember(7)]
     public DateTime Modified { get; set; }
 
     public Version GetDtoVersion() => new(1, 1);

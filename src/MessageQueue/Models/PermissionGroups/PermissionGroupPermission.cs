@@ -1,10 +1,12 @@
 using System;
+using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.PermissionGroups
 {
 	/// <summary>
-	/// One permission reference inside a group. It has no tags or version of its own.
+	/// One permission reference inside a group. It has tags but no version of its own.
 	/// </summary>
+	[ProtoContract]
 	public class PermissionGroupPermission
 	{
 		public PermissionGroupPermission()
@@ -20,7 +22,9 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.PermissionGro
 			PermissionId = permissionId;
 		}
 
+		[ProtoMember(1)]
 		public Guid Id { get; set; }
+		[ProtoMember(2)]
         public Guid PermissionId { get; set; }
 	}
 }

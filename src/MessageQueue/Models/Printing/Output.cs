@@ -1,3 +1,4 @@
+using ProtoBuf;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Printing;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Printing
@@ -7,6 +8,7 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Printing
 	/// its style for text, an image string and ratio for images, and nothing else for new lines and
 	/// separators.
 	/// </summary>
+	[ProtoContract]
 	public class Output
 	{
 		public Output(OutputTypes outputType, bool isEndOfLine, string text, Styles style, Heights height, Widths width, Alignments alignment)
@@ -39,21 +41,30 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Printing
 			
 		}
 
+		[ProtoMember(1)]
 		public OutputTypes OutputType { get; set; }
+		[ProtoMember(2)]
 		public bool IsEndOfLine { get; set; }
 		/// <summary>
 		/// Null on everything except text elements.
 		/// </summary>
+		[ProtoMember(3)]
 		public string? Text { get; set; }
+		[ProtoMember(4)]
 		public Styles? Style { get; set; }
+		[ProtoMember(5)]
 		public Heights? Height { get; set; }
+		[ProtoMember(6)]
 		public Widths? Width { get; set; }
+		[ProtoMember(7)]
 		public Alignments? Alignment { get; set; }
 
+		[ProtoMember(8)]
 		public string? ImageAsString { get; set; }
 		/// <summary>
 		/// Set only for images. A null ratio is passed through to SetWidthRatio unchanged.
 		/// </summary>
+		[ProtoMember(9)]
 		public decimal? WidthRatio { get; set; }
 	}
 }

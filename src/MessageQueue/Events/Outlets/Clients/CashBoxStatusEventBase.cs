@@ -1,19 +1,27 @@
 using System;
+using ProtoBuf;
 
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Events.Outlets.Clients;
 
 /// <summary>
-/// Shared fields for cash box open and close events. The properties carry no ProtoMember attributes
-/// in this class.
+/// Shared fields for cash box open and close events. Protobuf carries them in this class's own
+/// fields 1–4, and each event's members as an included message.
 /// </summary>
+[ProtoContract]
+[ProtoInclude(10, typeof(CashBoxOpenEvent))]
+[ProtoInclude(11, typeof(CashBoxCloseEvent))]
 public abstract class CashBoxStatusEventBase : BaseEvent
 {
+    [ProtoMember(1)]
     public Guid OutletId { get; set; }
 
+    [ProtoMember(2)]
     public Guid PosId { get; set; }
 
+    [ProtoMember(3)]
     public string PosName { get; set; }
 
+    [ProtoMember(4)]
     public DateTime TimeStamp { get; set; }
 
     /// <summary>

@@ -1,7 +1,10 @@
+using ProtoBuf;
+
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.ExternalIntegrationData.Fortnox;
 /// <summary>
 /// A wrapper that may hold a null token.
 /// </summary>
+[ProtoContract]
 public class FortnoxData
 {
     public FortnoxData()
@@ -13,5 +16,6 @@ public class FortnoxData
         AuthToken = authToken;
     }
 
+    [ProtoMember(1)]
     public FortnoxAuthToken AuthToken { get; set; }
 }

@@ -89,8 +89,8 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkou
         [ProtoMember(20)]
         public string? Note { get; set; }
         /// <summary>
-        /// CheckoutItemProductModification and CheckoutTax carry no protobuf attributes, so the
-        /// binary form of these lists depends on how protobuf-net handles unattributed types.
+        /// CheckoutItemProductModification and CheckoutTax carry their own protobuf contracts, so
+        /// these lists are serialized with them in binary form.
         /// </summary>
         [ProtoMember(21)]
         public List<CheckoutItemProductModification>? Modifications { get; set; }
@@ -104,9 +104,10 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkou
     }
 
     /// <summary>
-    /// A modification applied to an item's product. Only JSON construction is declared, and there
-    /// is no parameterless constructor.
+    /// A modification applied to an item's product. JSON uses the declared constructor, and
+    /// protobuf-net the private parameterless one.
     /// </summary>
+    [ProtoContract]
     public class CheckoutItemProductModification
     {
         [JsonConstructor]
@@ -128,23 +129,40 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkou
             Position = position;
         }
 
+        private CheckoutItemProductModification()
+        { }
+
+        [ProtoMember(1)]
         public Guid? ItemId { get; set; }
+        [ProtoMember(2)]
         public string? ItemName { get; set; }
+        [ProtoMember(3)]
         public Guid? ReplacementId { get; set; }
+        [ProtoMember(4)]
         public string? ReplacementName { get; set; }
+        [ProtoMember(5)]
         public Guid? GroupId { get; set; }
+        [ProtoMember(6)]
         public string? GroupName { get; set; }
+        [ProtoMember(7)]
         public Money Cost { get; set; }
+        [ProtoMember(8)]
         public Money MaterialCost { get; set; }
+        [ProtoMember(9)]
         public Money TotalCost { get; set; }
+        [ProtoMember(10)]
         public Money TotalMaterialCost { get; set; }
+        [ProtoMember(11)]
         public Quantity Quantity { get; set; }
         /// <summary>
         /// FreeAmount is a Quantity alongside Quantity. How the two combine into TotalCost is
         /// decided by the code that fills these values, not here.
         /// </summary>
+        [ProtoMember(12)]
         public Quantity FreeAmount { get; set; }
+        [ProtoMember(13)]
         public string? ModificationValue { get; set; }
+        [ProtoMember(14)]
         public SortPosition Position { get; set; }
     }
 }

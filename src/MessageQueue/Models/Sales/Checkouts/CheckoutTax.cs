@@ -7,9 +7,10 @@ using System;
 namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkouts
 {
     /// <summary>
-    /// A per-item tax entry for JSON. It has no protobuf attributes and no parameterless
-    /// constructor, unlike the versioned contracts.
+    /// A per-item tax entry for JSON and protobuf. Unlike the versioned contracts, it has no
+    /// version of its own.
     /// </summary>
+    [ProtoContract]
     public class CheckoutTax
     {
         [JsonConstructor]
@@ -20,8 +21,14 @@ namespace Weltetor.Wildcat.Domain.Abstractions.MessageQueue.Models.Sales.Checkou
             TaxValue = taxValue;
         }
 
+        private CheckoutTax()
+        { }
+
+        [ProtoMember(1)]
         public Guid Id { get; set; }
+        [ProtoMember(2)]
         public Guid TaxId { get; set; }
+        [ProtoMember(3)]
         public TaxValue TaxValue { get; set; }
     }
 }

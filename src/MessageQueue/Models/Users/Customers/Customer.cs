@@ -80,8 +80,9 @@ public class Customer : IMessageQueueDto
 }
 
 /// <summary>
-/// Address entry nested in Customer.Addresses. It carries no ProtoMember numbers of its own.
+/// Address entry nested in Customer.Addresses. It carries ProtoMember numbers of its own.
 /// </summary>
+[ProtoContract]
 public class CustomerAddress
 {
     public CustomerAddress(Guid id, DateTime created, DateTime modified, AddressTypes addressType, string title, GeneralAddress address, string note)
@@ -99,15 +100,16 @@ public class CustomerAddress
     {
     }
 
-    public Guid Id { get; set; }
-    public DateTime Created { get; set; }
-    public DateTime Modified { get; set; }
-    public AddressTypes AddressType { get; set; }
-    public string Title { get; set; }
-    public GeneralAddress Address { get; set; }
-    public string Note { get; set; }
+    [ProtoMember(1)] public Guid Id { get; set; }
+    [ProtoMember(2)] public DateTime Created { get; set; }
+    [ProtoMember(3)] public DateTime Modified { get; set; }
+    [ProtoMember(4)] public AddressTypes AddressType { get; set; }
+    [ProtoMember(5)] public string Title { get; set; }
+    [ProtoMember(6)] public GeneralAddress Address { get; set; }
+    [ProtoMember(7)] public string Note { get; set; }
 }
 
+[ProtoContract]
 public class MessagingProvider
 {
     /// <summary>
@@ -128,13 +130,13 @@ public class MessagingProvider
     {
     }
 
-    public Guid Id { get; set; }
-    public DateTime Created { get; set; }
-    public DateTime Modified { get; set; }
-    public string ExternalIdentifier { get; set; }
+    [ProtoMember(1)] public Guid Id { get; set; }
+    [ProtoMember(2)] public DateTime Created { get; set; }
+    [ProtoMember(3)] public DateTime Modified { get; set; }
+    [ProtoMember(4)] public string ExternalIdentifier { get; set; }
     /// <summary>
     /// A null AppId is allowed, unlike ExternalIdentifier.
     /// </summary>
-    public string? AppId { get; set; }
-    public Weltetor.Wildcat.Domain.Abstractions.Models.Users.Customers.MessagingProviderTypes Type { get; set; }
+    [ProtoMember(5)] public string? AppId { get; set; }
+    [ProtoMember(6)] public Weltetor.Wildcat.Domain.Abstractions.Models.Users.Customers.MessagingProviderTypes Type { get; set; }
 }
